@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Uses every EnemyFSM behaviour unchanged, as its own component for this enemy.
+/// </summary>
+public class PigMove : EnemyFSM
+{
+
+}
