@@ -264,6 +264,7 @@ public class DataManager : SaveData
     }
 
     void  OnAndroidIdLoaded(string id) {
+        android_ID = id;
 
         // The handler unsubscribes on its first call, so the ID is handled only once.
         AndroidNativeUtility.OnAndroidIdLoaded -= OnAndroidIdLoaded;
@@ -2243,8 +2244,8 @@ public class DataManager : SaveData
         // Every equipment stat is scaled by the enhancement factor (level² × 0.01 + 1). For
         // example, level 10 gives 10 × 10 × 0.01 + 1 = 2, so the stat doubles; level 0 leaves it
         // unchanged.
-        JangbiAttackMin = weaponAttackMin * (weaponCurrentLevel * weaponCurrentLevel * 0.01f + 1) + shieldAttack * (armorCurrentLevel * armorCurrentLevel * 0.01f + 1);
-        JangbiAttackMax = weaponAttackMax * (weaponCurrentLevel * weaponCurrentLevel * 0.01f + 1) + shieldAttack * (armorCurrentLevel * armorCurrentLevel * 0.01f + 1);
+        JangbiAttackMin = weaponAttackMin * (weaponCurrentLevel * weaponCurrentLevel * 0.01f + 1) + shieldAttack * (shieldCurrentLevel * shieldCurrentLevel * 0.01f + 1);
+        JangbiAttackMax = weaponAttackMax * (weaponCurrentLevel * weaponCurrentLevel * 0.01f + 1) + shieldAttack * (shieldCurrentLevel * shieldCurrentLevel * 0.01f + 1);
         JangbiDefense = shieldDefense * (shieldCurrentLevel * shieldCurrentLevel * 0.01f + 1) + armorDefense * (armorCurrentLevel * armorCurrentLevel * 0.01f + 1);
         JangbiMiss = shoesMiss * (shoesCurrentLevel * shoesCurrentLevel * 0.01f + 1);
         JangbiCritical_per = weaponCritical * (weaponCurrentLevel * weaponCurrentLevel * 0.01f + 1);

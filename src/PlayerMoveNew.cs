@@ -1,11 +1,10 @@
 using Tallelio;
-using JsonFx.Json;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PlayerMoveNew : MonoBehaviour
+public class PlayerMoveNew : MonoBehaviour, IAnimEventListener
 {
     //===Adventure Character===
 
@@ -304,6 +303,16 @@ public class PlayerMoveNew : MonoBehaviour
         } while (DataManager.Instance.player_die == false && DataManager.Instance.player_TopDie == false);
 
         Attack_CoOn = false;
+    }
+
+    // The attack animation's hit frame lands the swing.
+    public void OnAnimation_Hitting(int _index)
+    {
+        AttackDamage();
+    }
+
+    public void OnAnimation_AttackMove()
+    {
     }
 
     /// <summary>

@@ -236,6 +236,7 @@ public class ViewManager : MonoBehaviour {
     public void JangbiChangePopup_Button()
     {
         SoundManager.Instance.PlaySound("button");
+        JangbiChangePopupWindows.GetComponent<JangbiWindow>().JangbiViewName = JangbiTotalWindows.GetComponent<JangbiTotalView>().JangbiViewName.Replace("Inven_", "");
         JangbiChangePopupWindows.SetActive(true);
 
     }

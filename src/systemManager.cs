@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
 using System;
-using com.ootii.Messages;
-using JsonFx.Json;
 using SA.Common.Pattern;
 
 public class systemManager : MonoBehaviour {

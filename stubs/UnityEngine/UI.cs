@@ -1,0 +1,24 @@
+// Stand-in for Unity's UI (UnityEngine.UI): Text, Image and InputField keep what the scripts set; nothing is drawn.
+namespace UnityEngine.UI
+{
+    public class Graphic : MonoBehaviour
+    {
+        public Color color { get; set; } = Color.white;
+    }
+
+    public class Text : Graphic
+    {
+        public string text { get; set; } = "";
+    }
+
+    public class Image : Graphic
+    {
+        public Sprite sprite { get; set; }
+        public float fillAmount { get; set; } = 1;
+    }
+
+    public class InputField : MonoBehaviour
+    {
+        public string text { get; set; } = "";
+    }
+}
