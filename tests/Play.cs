@@ -1,0 +1,52 @@
+// Drives MainScene as the start does: frames of 1/40 s, and the public methods a player's buttons press.
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+static class Play
+{
+    // Loads the scene with its own PlayerPrefs file (a new one unless given) and runs its first frame.
+    public static string Load(string prefs = null)
+    {
+        prefs ??= System.IO.Path.Combine(System.IO.Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".txt");
+        Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
+        MainScene.Load();
+        Engine.Frame(1f / 40);
+        return prefs;
+    }
+
+    public static void Wait(float seconds)
+    {
+        for (int i = (int)Math.Round(seconds * 40); i > 0; i--) Engine.Frame(1f / 40);
+    }
+
+    public static DataManager Data => DataManager.Instance;
+
+    // A scene object by its name, active or not.
+    public static GameObject Find(string name) => Engine.SceneObjects.First(o => o.name == name);
+
+    public static string Text(string name) => Find(name).GetComponent<Text>().text;
+
+    // The first component of that type in the scene, active or not.
+    public static T Get<T>() where T : Component =>
+        Engine.SceneObjects.Select(o => o.GetComponent<T>()).First(c => c != null);
+
+    // A new player: title, guild name, story, the six-step tutorial; the game starts.
+    public static void NewGame(string guild = "용사")
+    {
+        Get<GameManager>().Start_Button();
+        Find("playerGuildName_OB").GetComponent<InputField>().text = guild;
+        Get<GameManager>().playerGuild_Button();
+        Find("StoryPanel").SetActive(false);
+        Find("Tutorial").SetActive(true);
+        Engine.Frame(1f / 40);
+        var tutorial = Get<Tutorial>();
+        tutorial.Tutorial_Button1(); tutorial.Tutorial_Button2(); tutorial.Tutorial_Button3();
+        tutorial.Tutorial_Button4(); tutorial.Tutorial_Button5(); tutorial.Tutorial_Button6();
+        Engine.Frame(1f / 40);
+    }
+}
