@@ -1,15 +1,6 @@
 using UnityEngine;
 
-// 탑 배경: 다음 배경 하나만 켜고 나머지는 끈다 (끝나면 처음으로)
-public class TopBGManager : MonoBehaviour
+// 탑 배경: 필드 배경과 같이 바꾼다
+public class TopBGManager : BG_Manager
 {
-    public GameObject[] BG;
-    public int BGNumber;
-
-    public void BG_Change()
-    {
-        BGNumber = (BGNumber + 1) % BG.Length;
-        for (int i = 0; i < BG.Length; i++)
-            BG[i].SetActive(i == BGNumber);
-    }
 }
