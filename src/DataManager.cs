@@ -187,7 +187,7 @@ public class DataManager : SaveData
     public string[,] ring2Data = new string[5, 2];
     public string[,] amuletData = new string[5, 2];
 
-    public long[,] countryLevelData = new long[150, 2];
+    public long[,] countryLevelData = new long[151, 2];
 
     public string[] playerNameData=new string[500];
     public string[,] questData=new string[100,3];

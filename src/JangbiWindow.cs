@@ -611,8 +611,8 @@ public class JangbiWindow : MonoBehaviour {
 			}
 
 
-			// Both ring slots read the same Inven_ring fields. Whichever ring is viewed, the
-			// inventory side shows the one shared inventory ring.
+			// The inventory side of ring1 reads the Inven_ring fields; ring2 has its own Inven_ring2
+			// fields.
 			Inven_JanbiImage.sprite = ImageManager.Instance.RIng[0];
 			// The inventory ring tier color comes from Inven_ringMaxLevel, independent of the
 			// equipped ring's tier.
@@ -668,8 +668,7 @@ public class JangbiWindow : MonoBehaviour {
 				}
 			}
 
-			// Emptiness for ring1 checks ring1Name. The inventory side checks the shared
-			// Inven_ringName.
+			// Emptiness for ring1 checks ring1Name. The inventory side checks Inven_ringName.
 			if (DataManager.Instance.ring1Name == string.Empty) {
 				NoJangbi_OB.SetActive (true);
 			}else {
@@ -685,8 +684,7 @@ public class JangbiWindow : MonoBehaviour {
 			}else {
 				NoGanghwa_OB.SetActive (false);
 			}
-			// The inventory ring max-level flag comes from the shared inventory fields, so it is
-			// identical whether ring1 or ring2 is viewed.
+			// The inventory ring max-level flag comes from the Inven_ring fields.
 			if(DataManager.Instance.Inven_ringCurrentLevel >= DataManager.Instance.Inven_ringMaxLevel) {
 				NoInven_Ganghwa_OB.SetActive (true);
 			}else {
@@ -753,55 +751,55 @@ public class JangbiWindow : MonoBehaviour {
 				}
 			}
 
-			// The inventory side for ring2 draws its sprite from index 0 of the ring array.
-			Inven_JanbiImage.sprite = ImageManager.Instance.RIng[0];
-			switch (DataManager.Instance.Inven_ringMaxLevel) {
+			// The inventory side for ring2 reads the stored second ring, with the second ring sprite.
+			Inven_JanbiImage.sprite = ImageManager.Instance.RIng[1];
+			switch (DataManager.Instance.Inven_ring2MaxLevel) {
 			case 10 :
-				Inven_Jangbi_name.text = "<color=\"#007401\">+" + DataManager.Instance.Inven_ringCurrentLevel.ToString () + " " + DataManager.Instance.Inven_ringName + "</Color>" ;
+				Inven_Jangbi_name.text = "<color=\"#007401\">+" + DataManager.Instance.Inven_ring2CurrentLevel.ToString () + " " + DataManager.Instance.Inven_ring2Name + "</Color>" ;
 				break;
 			case 20 :
-				Inven_Jangbi_name.text = "<color=\"#0000ff\">+" + DataManager.Instance.Inven_ringCurrentLevel.ToString () + " " + DataManager.Instance.Inven_ringName + "</Color>" ;
+				Inven_Jangbi_name.text = "<color=\"#0000ff\">+" + DataManager.Instance.Inven_ring2CurrentLevel.ToString () + " " + DataManager.Instance.Inven_ring2Name + "</Color>" ;
 				break;
 			case 30 :
-				Inven_Jangbi_name.text = "<color=\"#8E6D00\">+" + DataManager.Instance.Inven_ringCurrentLevel.ToString () + " " + DataManager.Instance.Inven_ringName + "</Color>" ;
+				Inven_Jangbi_name.text = "<color=\"#8E6D00\">+" + DataManager.Instance.Inven_ring2CurrentLevel.ToString () + " " + DataManager.Instance.Inven_ring2Name + "</Color>" ;
 				break;
 			case 50 :
-				Inven_Jangbi_name.text = "<color=\"#FF00CE\">+" + DataManager.Instance.Inven_ringCurrentLevel.ToString () + " " + DataManager.Instance.Inven_ringName + "</Color>" ;
+				Inven_Jangbi_name.text = "<color=\"#FF00CE\">+" + DataManager.Instance.Inven_ring2CurrentLevel.ToString () + " " + DataManager.Instance.Inven_ring2Name + "</Color>" ;
 				break;
 			default :
-				Inven_Jangbi_name.text = "+" + DataManager.Instance.Inven_ringCurrentLevel.ToString () + " " + DataManager.Instance.Inven_ringName ;
+				Inven_Jangbi_name.text = "+" + DataManager.Instance.Inven_ring2CurrentLevel.ToString () + " " + DataManager.Instance.Inven_ring2Name ;
 				break;
 			}
-			// This reset and the effect loop below mirror the ring1 inventory block exactly, so
-			// changes there should be copied here.
-			Inven_Jangbi_Content.text = "강화레벨 (" +DataManager.Instance.Inven_ringCurrentLevel.ToString () + "/" + DataManager.Instance.Inven_ringMaxLevel.ToString ()+ ")";
+			// This reset and the effect loop below mirror the ring1 inventory block, on the Inven_ring2
+			// fields, so changes there should be copied here.
+			Inven_Jangbi_Content.text = "강화레벨 (" +DataManager.Instance.Inven_ring2CurrentLevel.ToString () + "/" + DataManager.Instance.Inven_ring2MaxLevel.ToString ()+ ")";
 
-			for (int i = 0; i < DataManager.Instance.Inven_ringAddEffectNumber.Length; i++) {
-				if (DataManager.Instance.Inven_ringAddEffectCount [i] != 0) {
-					switch (DataManager.Instance.Inven_ringAddEffectNumber [i]) {
+			for (int i = 0; i < DataManager.Instance.Inven_ring2AddEffectNumber.Length; i++) {
+				if (DataManager.Instance.Inven_ring2AddEffectCount [i] != 0) {
+					switch (DataManager.Instance.Inven_ring2AddEffectNumber [i]) {
 					case 0 : //공격력
-						Inven_Jangbi_Content.text += "<color=\"#ffff00\">" + "\n공격력 +" + (DataManager.Instance.Inven_ringAddEffectCount [i] + (DataManager.Instance.Inven_ringCurrentLevel * DataManager.Instance.Inven_ringCurrentLevel)).ToString("n0") + "</Color>";
+						Inven_Jangbi_Content.text += "<color=\"#ffff00\">" + "\n공격력 +" + (DataManager.Instance.Inven_ring2AddEffectCount [i] + (DataManager.Instance.Inven_ring2CurrentLevel * DataManager.Instance.Inven_ring2CurrentLevel)).ToString("n0") + "</Color>";
 						break;
 					case 1 : //방어력
-						Inven_Jangbi_Content.text += "<color=\"#ffff00\">" + "\n방어력 +" + (DataManager.Instance.Inven_ringAddEffectCount [i] + (DataManager.Instance.Inven_ringCurrentLevel * DataManager.Instance.Inven_ringCurrentLevel)).ToString("n0") + "</Color>";
+						Inven_Jangbi_Content.text += "<color=\"#ffff00\">" + "\n방어력 +" + (DataManager.Instance.Inven_ring2AddEffectCount [i] + (DataManager.Instance.Inven_ring2CurrentLevel * DataManager.Instance.Inven_ring2CurrentLevel)).ToString("n0") + "</Color>";
 						break;
 					case 2 : //회피력
-						Inven_Jangbi_Content.text += "<color=\"#ffff00\">" + "\n회피력 +" + (DataManager.Instance.Inven_ringAddEffectCount [i] + (DataManager.Instance.Inven_ringCurrentLevel * DataManager.Instance.Inven_ringCurrentLevel)).ToString("n0") + "</Color>";
+						Inven_Jangbi_Content.text += "<color=\"#ffff00\">" + "\n회피력 +" + (DataManager.Instance.Inven_ring2AddEffectCount [i] + (DataManager.Instance.Inven_ring2CurrentLevel * DataManager.Instance.Inven_ring2CurrentLevel)).ToString("n0") + "</Color>";
 						break;
 					case 3 : //치명타
-						Inven_Jangbi_Content.text += "<color=\"#ffff00\">" + "\n치명타 +" + (DataManager.Instance.Inven_ringAddEffectCount [i] + (DataManager.Instance.Inven_ringCurrentLevel * DataManager.Instance.Inven_ringCurrentLevel)).ToString("n0") + "</Color>";
+						Inven_Jangbi_Content.text += "<color=\"#ffff00\">" + "\n치명타 +" + (DataManager.Instance.Inven_ring2AddEffectCount [i] + (DataManager.Instance.Inven_ring2CurrentLevel * DataManager.Instance.Inven_ring2CurrentLevel)).ToString("n0") + "</Color>";
 						break;
 					case 4 : //체력
-						Inven_Jangbi_Content.text += "<color=\"#ffff00\">" + "\n체력 +" + (DataManager.Instance.Inven_ringAddEffectCount [i] + (DataManager.Instance.Inven_ringCurrentLevel * DataManager.Instance.Inven_ringCurrentLevel)).ToString("n0") + "</Color>";
+						Inven_Jangbi_Content.text += "<color=\"#ffff00\">" + "\n체력 +" + (DataManager.Instance.Inven_ring2AddEffectCount [i] + (DataManager.Instance.Inven_ring2CurrentLevel * DataManager.Instance.Inven_ring2CurrentLevel)).ToString("n0") + "</Color>";
 						break;
 					case 5 : //공격속도
-						Inven_Jangbi_Content.text += "<color=\"#ffff00\">" + "\n공격속도 -" + DataManager.Instance.Inven_ringAddEffectCount [i].ToString("f1") + "</Color>";
+						Inven_Jangbi_Content.text += "<color=\"#ffff00\">" + "\n공격속도 -" + DataManager.Instance.Inven_ring2AddEffectCount [i].ToString("f1") + "</Color>";
 						break;
 					case 6 : //골드 획득량 증가
-						Inven_Jangbi_Content.text += "<color=\"#ffff00\">" + "\n추가골드 획득 +" + DataManager.Instance.Inven_ringAddEffectCount [i].ToString("n0") + "%</Color>";
+						Inven_Jangbi_Content.text += "<color=\"#ffff00\">" + "\n추가골드 획득 +" + DataManager.Instance.Inven_ring2AddEffectCount [i].ToString("n0") + "%</Color>";
 						break;
 					case 7 : //경험치 획득량 증가
-						Inven_Jangbi_Content.text += "<color=\"#ffff00\">" + "\n추가경험치 획득 +" + DataManager.Instance.Inven_ringAddEffectCount [i].ToString("n0") + "%</Color>";
+						Inven_Jangbi_Content.text += "<color=\"#ffff00\">" + "\n추가경험치 획득 +" + DataManager.Instance.Inven_ring2AddEffectCount [i].ToString("n0") + "%</Color>";
 						break;
 					default :
 						break;
@@ -809,14 +807,13 @@ public class JangbiWindow : MonoBehaviour {
 				}
 			}
 
-			// ring2's empty check uses ring2Name. The inventory check again uses the shared ring
-			// name.
+			// ring2's empty checks use ring2Name and Inven_ring2Name.
 			if (DataManager.Instance.ring2Name == string.Empty) {
 				NoJangbi_OB.SetActive (true);
 			}else {
 				NoJangbi_OB.SetActive (false);
 			}
-			if (DataManager.Instance.Inven_ringName == string.Empty) {
+			if (DataManager.Instance.Inven_ring2Name == string.Empty) {
 				NoInvenJangbi_OB.SetActive (true);
 			}else {
 				NoInvenJangbi_OB.SetActive (false);
@@ -826,7 +823,7 @@ public class JangbiWindow : MonoBehaviour {
 			}else {
 				NoGanghwa_OB.SetActive (false);
 			}
-			if(DataManager.Instance.Inven_ringCurrentLevel >= DataManager.Instance.Inven_ringMaxLevel) {
+			if(DataManager.Instance.Inven_ring2CurrentLevel >= DataManager.Instance.Inven_ring2MaxLevel) {
 				NoInven_Ganghwa_OB.SetActive (true);
 			}else {
 				NoInven_Ganghwa_OB.SetActive (false);

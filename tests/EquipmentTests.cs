@@ -1,0 +1,104 @@
+using UnityEngine;
+using Xunit;
+
+public class EquipmentTests
+{
+    // The screen's keys (also the DataManager field prefixes of the worn items), and those of the stored items.
+    static readonly string[] Keys = { "weapon", "shield", "armor", "shoes", "ring1", "ring2", "amulet" };
+    static readonly string[] Stored = { "Inven_weapon", "Inven_shield", "Inven_armor", "Inven_shoes", "Inven_ring", "Inven_ring2", "Inven_amulet" };
+
+    static object Get(string field) => typeof(DataManager).GetField(field).GetValue(Play.Data);
+    static void Set(string field, object value) => typeof(DataManager).GetField(field).SetValue(Play.Data, value);
+
+    [Fact]
+    public void EquipmentScreenShowsEachSlotAndEquipsOrDiscardsTheStoredItemThroughTheChangePopup()
+    {
+        Play.Load();
+        Play.NewGame();
+        var view = Play.Get<ViewManager>();
+        var screen = Play.Get<JangbiTotalView>();
+        var popup = Play.Get<JangbiWindow>();
+
+        // the equipment tutorial shows on the first visit only
+        view.Jangbi_Button();
+        Engine.Frame(1f / 40);
+        Assert.True(screen.JangbiTutorialPanel.activeSelf);
+        screen.JangbiTutorial_Close_Button();
+        view.Jangbi_Button();
+        Assert.False(view.JangbiTotalWindows.activeSelf);
+        view.Jangbi_Button();
+        Engine.Frame(1f / 40);
+        Assert.False(screen.JangbiTutorialPanel.activeSelf);
+
+        for (int i = 0; i < Keys.Length; i++)
+        {
+            // a stored item shows with change and discard; discarding empties the store only
+            Set(Stored[i] + "Name", "버릴것" + i);
+            Set(Stored[i] + "MaxLevel", 20);
+            view.JangbiSebu_Button("Inven_" + Keys[i]);
+            Engine.Frame(1f / 40);
+            Assert.Contains("버릴것" + i, screen.Jangbi_name.text);
+            Assert.True(screen.Change_OB.activeSelf && screen.Delete_OB.activeSelf);
+            Play.Data.Inven_Jangbi_Delete();
+            Assert.Equal("", Get(Stored[i] + "Name"));
+
+            // another one is compared in the popup and equipped from it
+            Set(Stored[i] + "Name", "보관" + i);
+            Set(Stored[i] + "MaxLevel", 30);
+            Engine.Frame(1f / 40);
+            view.JangbiChangePopup_Button();
+            Engine.Frame(1f / 40);
+            Assert.Contains("보관" + i, popup.Inven_Jangbi_name.text);
+            Assert.False(popup.NoInvenJangbi_OB.activeSelf);
+            Play.Data.Jangbi_Change();
+            Assert.False(popup.gameObject.activeSelf);
+            Assert.Equal("보관" + i, Get(Keys[i] + "Name"));
+            Assert.Equal(30, Get(Keys[i] + "MaxLevel"));
+            Assert.Equal("", Get(Stored[i] + "Name"));
+
+            // the worn item shows with enhancement only
+            view.JangbiSebu_Button(Keys[i]);
+            Engine.Frame(1f / 40);
+            Assert.Contains("보관" + i, screen.Jangbi_name.text);
+            Assert.Equal("강화 (0/30)", screen.Jangbi_GanghwaContent.text);
+            Assert.True(screen.Ganghwa_OB.activeSelf);
+            Assert.False(screen.Change_OB.activeSelf || screen.Delete_OB.activeSelf);
+        }
+
+        // a stronger stored weapon, once worn, raises the hero's attack
+        float attack = Play.Data.attackMax;
+        Play.Data.Inven_weaponName = "강한 검";
+        Play.Data.Inven_weaponAttackMax = attack + 1000;
+        Play.Data.Inven_weaponAttackMin = 1;
+        Play.Data.Jangbi_Change_number = 0;
+        Play.Data.Jangbi_Change();
+        Assert.True(Play.Data.attackMax >= attack + 1000);
+    }
+
+    [Fact]
+    public void BossDropsAreKeptOnlyWhenBetterAndTheStoreCanBeCleared()
+    {
+        Play.Load();
+        Play.NewGame();
+        foreach (var slot in Stored)
+        {
+            Set(slot + "Name", "명품");
+            Set(slot + "MaxLevel", 100000);
+        }
+
+        // a stage boss's drop is sold: nothing in the store changes
+        Play.Data.StageBossDie = true;
+        Engine.Frame(1f / 40);
+        Assert.Equal("장비가 별로라 판매처리되었습니다.", Play.Data.message1.text);
+        Assert.All(Stored, slot => Assert.Equal("명품", Get(slot + "Name")));
+
+        Play.Get<ViewManager>().InvenJangbiClear_Button();
+        Assert.All(Stored, slot => Assert.Equal("", Get(slot + "Name")));
+        Assert.All(Stored, slot => Assert.Equal(0, Get(slot + "MaxLevel")));
+
+        // into an empty store the next drop is kept, in one slot
+        Play.Data.StageBossDie = true;
+        Engine.Frame(1f / 40);
+        Assert.Single(Stored, slot => (string)Get(slot + "Name") != "");
+    }
+}
