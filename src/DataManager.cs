@@ -2821,14 +2821,14 @@ public class DataManager : SaveData
 
         #region Inven_Jangbi 삭제
 
-        Inven_shieldName = string.Empty;
-        Inven_shieldMaxLevel = 0;
-        Inven_shieldCurrentLevel = 0;
-        Inven_shieldDefense = 0;
-        Inven_shieldAttack = 0f;
+        Inven_armorName = string.Empty;
+        Inven_armorMaxLevel = 0;
+        Inven_armorCurrentLevel = 0;
+        Inven_armorDefense = 0;
+        Inven_armorHp = 0;
 
-        Inven_shieldAddEffectNumber = new int[4];
-        Inven_shieldAddEffectCount = new float[4];
+        Inven_armorAddEffectNumber = new int[4];
+        Inven_armorAddEffectCount = new float[4];
         #endregion
 
         // Starter armor uses row 3 with a fixed level of 30, so defense is row value × 30 and HP

@@ -44,7 +44,7 @@ public class WebServiceTests : IDisposable
     static void Until(Func<bool> done)
     {
         var clock = Stopwatch.StartNew();
-        while (!done() && clock.Elapsed.TotalSeconds < 5) { Engine.Frame(1f / 40); Thread.Sleep(1); }
+        while (!done() && clock.Elapsed.TotalSeconds < 5) { Engine.Frame(1f / 40); Thread.Sleep(10); }
     }
 
     [Fact]
