@@ -2,6 +2,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -9,11 +12,26 @@ using UnityEngine.UI;
 
 static class Play
 {
+    // The leaderboards and the coupon server (stubs/WebServices) on a free loopback port, as the game's http_proxy,
+    // so that no request leaves the machine.
+    public static readonly Lazy<string> Services = new Lazy<string>(() =>
+    {
+        var free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        int port = ((IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        new Thread(() => WebServices.Program.Main(new[] { port.ToString() })) { IsBackground = true }.Start();
+        for (int i = 0; i < 500; i++)
+            try { new TcpClient("127.0.0.1", port).Dispose(); break; } catch (SocketException) { Thread.Sleep(10); }
+        return "http://127.0.0.1:" + port;
+    });
+
     // Loads the scene with its own PlayerPrefs file (a new one unless given) and runs its first frame.
     public static string Load(string prefs = null)
     {
         prefs ??= System.IO.Path.Combine(System.IO.Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".txt");
         Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
+        Environment.SetEnvironmentVariable("http_proxy", Services.Value);
         MainScene.Load();
         Engine.Frame(1f / 40);
         return prefs;

@@ -1,5 +1,5 @@
 // The version notice, the records' ranks, the rankings and the coupon, with stubs/WebServices answering as the
-// game's proxy on a free loopback port (http_proxy, set for each test of this class only).
+// game's proxy (Play.Services).
 using System;
 using System.Diagnostics;
 using System.Linq;
@@ -11,28 +11,9 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class WebServiceTests : IDisposable
+public class WebServiceTests
 {
-    static readonly Lazy<string> Proxy = new Lazy<string>(() =>
-    {
-        var free = new TcpListener(IPAddress.Loopback, 0);
-        free.Start();
-        int port = ((IPEndPoint)free.LocalEndpoint).Port;
-        free.Stop();
-        new Thread(() => WebServices.Program.Main(new[] { port.ToString() })) { IsBackground = true }.Start();
-        for (int i = 0; i < 500; i++)
-            try { new TcpClient("127.0.0.1", port).Dispose(); break; } catch (SocketException) { Thread.Sleep(10); }
-        return "http://127.0.0.1:" + port;
-    });
-    static HttpClient http;
-
-    public WebServiceTests()
-    {
-        Environment.SetEnvironmentVariable("http_proxy", Proxy.Value);
-        http ??= new HttpClient(new HttpClientHandler { Proxy = new WebProxy(Proxy.Value), UseProxy = true });
-    }
-
-    public void Dispose() => Environment.SetEnvironmentVariable("http_proxy", null);
+    static readonly HttpClient http = new HttpClient(new HttpClientHandler { Proxy = new WebProxy(Play.Services.Value), UseProxy = true });
 
     // Another player's entry, as their game uploads it: NAME is Base64 of "guild,id".
     static void Add(string code, string guild, long score) =>

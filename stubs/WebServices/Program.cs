@@ -9,7 +9,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading.Tasks;
+using System.Threading;
 
 namespace WebServices
 {
@@ -25,7 +25,8 @@ namespace WebServices
             while (true)
             {
                 TcpClient client = listener.AcceptTcpClient();
-                Task.Run(() => services.Serve(client));
+                // A thread of its own, so that a slow client holds no pool thread; a client that hung up is let go.
+                new Thread(() => { try { services.Serve(client); } catch (IOException) { } }) { IsBackground = true }.Start();
             }
         }
 
