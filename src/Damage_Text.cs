@@ -1,18 +1,10 @@
 using UnityEngine;
-using UnityEngine.UI;
 
-public class Damage_Text : MonoBehaviour
+// 데미지 글자: MessageText처럼 HUD 아래로 옮겨 위로 띄우고, 데미지는 정수로 쓴다
+public class Damage_Text : MessageText
 {
-    // Re-parents under the object named "HUD", as MessageText does.
-    void Awake()
-    {
-        GetComponent<Transform>().SetParent(GameObject.Find("HUD").GetComponent<Transform>());
-    }
-
     public void Text(float damage)
     {
-        gameObject.transform.localScale = new Vector3(1, 1, 1);
-        gameObject.GetComponent<Text>().text = damage.ToString("n0");
-        gameObject.GetComponent<Rigidbody2D>().velocity = new Vector2(0, Random.Range(100, 200));
+        Text(damage.ToString("n0"));
     }
 }
