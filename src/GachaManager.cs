@@ -170,7 +170,8 @@ public class GachaManager : MonoBehaviour
                 {
                     // Bonus effects roll once per grade step: rare (2) gets 2 effects, brave (3)
                     // gets 3, heroic (4) gets 4. The effect arrays must hold at least 4 entries.
-                    // Slots beyond the rolled count keep whatever the previous item left there.
+                    DataManager.Instance.Inven_weaponAddEffectNumber = new int[4];
+                    DataManager.Instance.Inven_weaponAddEffectCount = new float[4];
                     for (int i = 0; i < numbertemp; i++)
                     {
                         // Weapons roll from 9 effect kinds (0 to 8). Shield, armor and shoes roll
@@ -281,6 +282,8 @@ public class GachaManager : MonoBehaviour
 
                 if (numbertemp2 != 0)
                 {
+                    DataManager.Instance.Inven_shieldAddEffectNumber = new int[4];
+                    DataManager.Instance.Inven_shieldAddEffectCount = new float[4];
                     for (int i = 0; i < numbertemp2; i++)
                     {
                         // The same effect kind can come up more than once on one item, since each
@@ -369,6 +372,8 @@ public class GachaManager : MonoBehaviour
 
                 if (numbertemp3 != 0)
                 {
+                    DataManager.Instance.Inven_armorAddEffectNumber = new int[4];
+                    DataManager.Instance.Inven_armorAddEffectCount = new float[4];
                     for (int i = 0; i < numbertemp3; i++)
                     {
                         int TempAddeffectNum = Random.Range(0, 7);
@@ -455,6 +460,8 @@ public class GachaManager : MonoBehaviour
 
                 if (numbertemp4 != 0)
                 {
+                    DataManager.Instance.Inven_shoesAddEffectNumber = new int[4];
+                    DataManager.Instance.Inven_shoesAddEffectCount = new float[4];
                     for (int i = 0; i < numbertemp4; i++)
                     {
                         int TempAddeffectNum = Random.Range(0, 7);
@@ -539,6 +546,8 @@ public class GachaManager : MonoBehaviour
                 // Accessory slots (ring, necklace, charm) roll one more bonus effect than their
                 // grade number: rare gets 3, brave 4, heroic 5. The effect arrays must hold at
                 // least 5 entries or the heroic roll indexes past the end.
+                DataManager.Instance.Inven_ringAddEffectNumber = new int[5];
+                DataManager.Instance.Inven_ringAddEffectCount = new float[5];
                 for (int i = 0; i < numbertemp5 + 1; i++)
                 {
                     int TempAddeffectNum = Random.Range(0, 8);
@@ -621,6 +630,8 @@ public class GachaManager : MonoBehaviour
                         break;
                 }
 
+                DataManager.Instance.Inven_amuletAddEffectNumber = new int[5];
+                DataManager.Instance.Inven_amuletAddEffectCount = new float[5];
                 for (int i = 0; i < numbertemp6 + 1; i++)
                 {
                     int TempAddeffectNum = Random.Range(0, 8);
@@ -703,6 +714,8 @@ public class GachaManager : MonoBehaviour
                         break;
                 }
 
+                DataManager.Instance.Inven_ring2AddEffectNumber = new int[5];
+                DataManager.Instance.Inven_ring2AddEffectCount = new float[5];
                 for (int i = 0; i < numbertemp7 + 1; i++)
                 {
                     int TempAddeffectNum = Random.Range(0, 8);

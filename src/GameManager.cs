@@ -28,6 +28,8 @@ public class GameManager : MonoBehaviour {
 
 	void Awake() {
 		VerText.text = "Ver. " + DataManager.Instance.ver.ToString();
+		// An empty saved name marks a new player; it is read before PlayerStatStart names the hero.
+		bool newPlayer = DataManager.Instance.playerName == string.Empty;
 		DataManager.Instance.PlayerStatStart();
 		// Rebuilds the hero look from saved choices; it must run before the random roll so a
 		// returning player keeps their look.
@@ -35,9 +37,8 @@ public class GameManager : MonoBehaviour {
 		// The saved play speed is applied before anything runs so the coroutines with scaled waits
 		// start at the right pace.
 		Time.timeScale = DataManager.Instance.playSpeed;
-		// An empty saved name marks a new player, so a random look is rolled and stored in place
-		// of the loaded one.
-		if(DataManager.Instance.playerName == string.Empty) CharacterSetting();
+		// A new player gets a random look, stored in place of the loaded one.
+		if(newPlayer) CharacterSetting();
 	}
 
 	void Start() {

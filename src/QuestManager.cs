@@ -34,7 +34,7 @@ public class QuestManager : MonoBehaviour
 	public void Quest_Upgrade_Button()
 	{
 		SoundManager.Instance.PlaySound ("button");
-		if (DataManager.Instance.questLevel < 100) {
+		if (DataManager.Instance.questLevel < 99) {
 			if (DataManager.Instance.gold >= long.Parse (DataManager.Instance.questData [DataManager.Instance.questLevel, 2])) {
 				DataManager.Instance.MessageBox ("업그레이드 완료\n더 좋은 보상의 퀘스트를 찾습니다.");
 				DataManager.Instance.gold -= (long.Parse (DataManager.Instance.questData [DataManager.Instance.questLevel, 2]));
@@ -47,8 +47,7 @@ public class QuestManager : MonoBehaviour
 				QuestOK = false;
 				QuestOn = false;
 				Start ();
-				// The upgrade is allowed while questLevel is below 100, but the button is hidden
-				// from level 99 on.
+				// The upgrade stops at the table's last row (99), where the button is hidden.
 				if (DataManager.Instance.questLevel < 99) {
 					QuestUpgradeButton.SetActive (true);
 				} else {

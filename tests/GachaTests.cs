@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -60,8 +61,10 @@ public class GachaTests
         for (int i = 0; i < 500 && !seen.All(s => s); i++)
         {
             Play.Data.InvenJangbi_Clear();
+            foreach (string s in Stored) Array.Fill((float[])Get(s + "AddEffectCount"), 999f); // items with a bonus in every entry
             gacha.Gacha_random();
             string slot = Stored[gacha.tempList];
+            Assert.DoesNotContain(999f, (float[])Get(slot + "AddEffectCount"));
             seen[gacha.tempList] = true;
             Assert.Single(Stored, s => (string)Get(s + "Name") != "");
             Assert.Contains((int)Get(slot + "MaxLevel"), new[] { 20, 30, 50 });

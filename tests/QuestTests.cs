@@ -49,7 +49,7 @@ public class QuestTests
     }
 
     [Fact]
-    public void UpgradeButtonHidesFromLevel99()
+    public void UpgradeStopsAtTheTablesLastRowWhereTheButtonHides()
     {
         Play.Load();
         var d = Play.Data;
@@ -60,5 +60,10 @@ public class QuestTests
         Play.Get<QuestManager>().Quest_Upgrade_Button();
         Assert.Equal((99, 0L), (d.questLevel, d.gold));
         Assert.False(Play.Find("QuestUpgradeButton").activeSelf);
+
+        d.gold = 10000000; // the button shows again after a load, but the table ends at 99
+        Play.Get<QuestManager>().Quest_Upgrade_Button();
+        Assert.Equal("더이상 업그레이드 할 수 없습니다.", Play.Text("MessageBox_Text"));
+        Assert.Equal((99, 10000000L), (d.questLevel, d.gold));
     }
 }

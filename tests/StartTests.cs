@@ -8,6 +8,9 @@ public class StartTests
     public void NewPlayerGoesThroughTitleAndTutorialThenFightsAndReturnsToTheSavedGame()
     {
         string prefs = Play.Load();
+        var d = Play.Data;
+        var look = new[] { d.tribe, d.tribeIndex, d.weaponChar, d.weaponCharIndex, d.armorChar, d.armorCharIndex, d.armorCharColor, d.shieldCharIndex };
+        Assert.Contains(look, v => v != 0); // the first hero's look is rolled
         Play.Get<GameManager>().Start_Button();
         Assert.True(Play.Find("playerGuild_Panel").activeSelf);
         Play.Get<GameManager>().playerGuild_Button();
