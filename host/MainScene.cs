@@ -72,7 +72,11 @@ public static class MainScene
         manager.StatWindow = view.StatWindows = Window<StatWindow>("StatWindows", hud);
         view.JangbiTotalWindows = Window<JangbiTotalView>("JangbiTotalWindows", hud);
         view.HistoryWindows = Window<GuildHistory>("HistoryWindows", hud);
-        view.ShopWindows = Window<ShopManager>("ShopWindows", hud);
+        // the shop's countdown runs from the load on an object that stays shown; the window ViewManager opens holds its parts
+        var shop = Make("ShopManager", hud);
+        shop.AddComponent<ShopManager>();
+        view.ShopWindows = Make("ShopWindows", shop, false);
+        Fill(shop, view.ShopWindows);
         manager.EventWindow = view.EventShopWindows = Make("EventShopWindows", hud, false);
         view.System_Panel = Window<systemManager>("System_Panel", hud);
         var system = view.System_Panel.GetComponent<systemManager>();
@@ -156,9 +160,9 @@ public static class MainScene
     };
 
     // Gives each empty public Text, Image or GameObject field (or array of them) of the object's scripts a child
-    // named after it (array entries NAME0, NAME1, ...) holding a Text or an Image; a GameObject field gets a plain
+    // (of parent, if given) named after it (array entries NAME0, NAME1, ...) holding a Text or an Image; a GameObject field gets a plain
     // object, hidden unless Shown names it, or, named *_Image, one that holds an Image and shows.
-    static void Fill(GameObject o)
+    static void Fill(GameObject o, GameObject parent = null)
     {
         foreach (var c in o.GetComponents<MonoBehaviour>())
             foreach (var f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
@@ -167,9 +171,9 @@ public static class MainScene
                 var value = f.GetValue(c);
                 if ((type != typeof(Text) && type != typeof(Image) && type != typeof(GameObject))
                     || value is UnityEngine.Object || (value is Array set && set.Length > 0 && set.GetValue(0) != null)) continue;
-                if (!f.FieldType.IsArray) { f.SetValue(c, Child(o, f.Name, type)); continue; }
+                if (!f.FieldType.IsArray) { f.SetValue(c, Child(parent ?? o, f.Name, type)); continue; }
                 var array = (Array)value ?? (Sizes.TryGetValue(f.Name, out int size) ? Array.CreateInstance(type, size) : null);
-                for (int i = 0; i < (array?.Length ?? 0); i++) array.SetValue(Child(o, f.Name + i, type), i);
+                for (int i = 0; i < (array?.Length ?? 0); i++) array.SetValue(Child(parent ?? o, f.Name + i, type), i);
                 f.SetValue(c, array);
             }
     }

@@ -42,13 +42,14 @@ static GameObject Find(string name) =>
 
 static string Path(GameObject o) => o.transform.parent == null ? o.name : Path(o.transform.parent.gameObject) + "/" + o.name;
 
-// Presses the button bound to TYPE.METHOD: the public method of the first active component of that type (or a subtype).
+// Presses the button bound to TYPE.METHOD: the public method of the first active component of that type (or a subtype),
+// else of one on a hidden object, which a Unity button calls as well.
 static void Call(string target, string arg)
 {
     int dot = target.LastIndexOf('.');
     string typeName = target.Substring(0, Math.Max(dot, 0)), methodName = target.Substring(dot + 1);
-    var component = Engine.SceneObjects.Where(o => o.activeInHierarchy).SelectMany(o => o.GetComponents<Component>())
-        .FirstOrDefault(c => IsA(c.GetType(), typeName)) ?? throw new Exception("no active " + typeName);
+    var component = Engine.SceneObjects.OrderBy(o => !o.activeInHierarchy).SelectMany(o => o.GetComponents<Component>())
+        .FirstOrDefault(c => IsA(c.GetType(), typeName)) ?? throw new Exception("no " + typeName);
     var method = component.GetType().GetMethods().FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length == (arg == null ? 0 : 1))
         ?? throw new Exception("no method " + target + (arg == null ? "()" : "(ARG)"));
     object[] args = arg == null ? null : new[] { method.GetParameters()[0].ParameterType == typeof(int) ? int.Parse(arg) : (object)arg };

@@ -11,7 +11,7 @@ public class ShopTests
         Play.NewGame();
         Play.Get<ViewManager>().Shop_Button();
         var shop = Play.Get<ShopManager>();
-        Assert.True(shop.gameObject.activeSelf);
+        Assert.True(Play.Find("ShopWindows").activeSelf);
 
         var tabs = new (Action open, int shown)[] { (shop.TocPanelOpen, 1), (shop.CashPanelOpen, 2), (shop.ItemPanelOpen, 0) };
         foreach (var (open, shown) in tabs)
@@ -65,12 +65,14 @@ public class ShopTests
         Assert.False(shop.AD_Button.activeSelf);
         Assert.Equal("89초 남음", shop.ADtimeText.text);
 
+        Play.Get<ViewManager>().Shop_Button(); // closed during the countdown, which goes on
         Play.Get<GameManager>().PlaySpeedUP_Button(); // x2: the countdown is in real seconds, whatever the play speed
         Assert.Equal(2, UnityEngine.Time.timeScale);
         Play.Wait(88.5f);
         Assert.False(shop.AD_Button.activeSelf);
         Play.Wait(0.5f);
-        Assert.True(shop.AD_Button.activeSelf);
+        Play.Get<ViewManager>().Shop_Button();
+        Assert.True(shop.AD_Button.activeInHierarchy);
 
         int dia = Play.Data.dia;
         shop.UnityAD_Button();

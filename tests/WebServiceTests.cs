@@ -31,7 +31,16 @@ public class WebServiceTests
     [Fact]
     public void UpdateNoticeShowsWhenTheServerHasANewerVersion()
     {
+        var errors = new System.IO.StringWriter();
+        var stderr = Console.Error;
+        Console.SetError(errors);
         string prefs = Play.Load();
+        var clock = Stopwatch.StartNew();
+        while (clock.Elapsed.TotalSeconds < 1) { Engine.Frame(1f / 40); Thread.Sleep(10); }
+        Console.SetError(stderr);
+        Assert.DoesNotContain("Exception", errors.ToString()); // the reply holds the latest version, as boards.txt gives it
+        Assert.False(Play.Find("VerX_OB").activeSelf);
+
         Add("PRIVATE_CODE_VER/add/Ver/" + (Play.Data.ver + 1) + "/0/x");
         Play.Load(prefs);
         Until(() => Play.Find("VerX_OB").activeSelf);

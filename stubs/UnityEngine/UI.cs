@@ -14,7 +14,8 @@ namespace UnityEngine.UI
     public class Image : Graphic
     {
         public Sprite sprite { get; set; }
-        public float fillAmount { get; set; } = 1;
+        float fill = 1;
+        public float fillAmount { get => fill; set => fill = System.Math.Clamp(value, 0f, 1f); } // held to 0..1, as Unity does
     }
 
     public class InputField : MonoBehaviour

@@ -45,7 +45,13 @@ namespace WebServices
                 {
                     var board = new List<Entry>();
                     byPrivate[words[0]] = board;
-                    for (int i = 1; i < words.Length; i++) byPublic[words[i]] = board;
+                    foreach (string word in words.Skip(1))
+                    {
+                        string[] entry = word.Split('=');
+                        if (entry.Length == 1) byPublic[word] = board;
+                        else board.Add(new Entry { Name = entry[0], Score = long.Parse(entry[1]), Seconds = "0", Text = "",
+                            Date = DateTime.Now.ToString("M/d/yyyy h:mm:ss tt", CultureInfo.InvariantCulture) });
+                    }
                 }
                 foreach (string[] words in Read("coupons.txt")) coupons[words[0]] = words[1];
             }
