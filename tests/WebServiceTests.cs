@@ -21,11 +21,11 @@ public class WebServiceTests
 
     static void Add(string path) => http.GetStringAsync("http://dreamlo.com/lb/" + path).Wait();
 
-    // Runs frames until the condition holds or 5 s of wall-clock time have passed (a web request is real).
-    static void Until(Func<bool> done)
+    // Runs frames until the condition holds or 5 s (or the seconds given) of wall-clock time have passed (a web request is real).
+    static void Until(Func<bool> done, double seconds = 5)
     {
         var clock = Stopwatch.StartNew();
-        while (!done() && clock.Elapsed.TotalSeconds < 5) { Engine.Frame(1f / 40); Thread.Sleep(10); }
+        while (!done() && clock.Elapsed.TotalSeconds < seconds) { Engine.Frame(1f / 40); Thread.Sleep(10); }
     }
 
     [Fact]
@@ -35,8 +35,7 @@ public class WebServiceTests
         var stderr = Console.Error;
         Console.SetError(errors);
         string prefs = Play.Load();
-        var clock = Stopwatch.StartNew();
-        while (clock.Elapsed.TotalSeconds < 1) { Engine.Frame(1f / 40); Thread.Sleep(10); }
+        Until(() => false, 1); // a second for the version reply
         Console.SetError(stderr);
         Assert.DoesNotContain("Exception", errors.ToString()); // the reply holds the latest version, as boards.txt gives it
         Assert.False(Play.Find("VerX_OB").activeSelf);

@@ -30,7 +30,7 @@ namespace WebServices
             }
         }
 
-        class Entry { public string Name, Seconds, Text, Date; public long Score; }
+        class Entry { public string Name, Seconds, Text, Date = DateTime.Now.ToString("M/d/yyyy h:mm:ss tt", CultureInfo.InvariantCulture); public long Score; }
 
         class Services
         {
@@ -49,8 +49,7 @@ namespace WebServices
                     {
                         string[] entry = word.Split('=');
                         if (entry.Length == 1) byPublic[word] = board;
-                        else board.Add(new Entry { Name = entry[0], Score = long.Parse(entry[1]), Seconds = "0", Text = "",
-                            Date = DateTime.Now.ToString("M/d/yyyy h:mm:ss tt", CultureInfo.InvariantCulture) });
+                        else board.Add(new Entry { Name = entry[0], Score = long.Parse(entry[1]), Seconds = "0", Text = "" });
                     }
                 }
                 foreach (string[] words in Read("coupons.txt")) coupons[words[0]] = words[1];
@@ -117,8 +116,7 @@ namespace WebServices
                     if (old == null || score > old.Score)
                     {
                         board.Remove(old);
-                        board.Add(new Entry { Name = name, Score = score, Seconds = Unescape(p[p.Length - 2]), Text = Unescape(p[p.Length - 1]),
-                            Date = DateTime.Now.ToString("M/d/yyyy h:mm:ss tt", CultureInfo.InvariantCulture) });
+                        board.Add(new Entry { Name = name, Score = score, Seconds = Unescape(p[p.Length - 2]), Text = Unescape(p[p.Length - 1]) });
                     }
                     return "OK";
                 }
