@@ -210,15 +210,18 @@ public class DataManager : SaveData
     void Awake()
     {
 
-        // Only the first DataManager survives scene loads. Extra copies destroy themselves, but
-        // the rest of Awake still runs on them and works through the static instance.
+        // Only the first DataManager survives scene loads. Extra copies destroy themselves and
+        // stop here, so the live instance keeps its state.
         if (instance == null)
         {
             DontDestroyOnLoad(gameObject);
             instance = this;
         }
         else
+        {
             DestroyObject(gameObject);
+            return;
+        }
 
         #region csv 파일 연결 시키기
 

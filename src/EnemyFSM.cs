@@ -132,12 +132,12 @@ public class EnemyFSM : MonoBehaviour
         float damage = 0;
 
         // 회피 계산
-        if (Random.Range(0f, 1f) < (enemyLevel + 50 - (DataManager.Instance.playerLevel + enemyMiss)) / 500f)
+        if (Random.Range(0f, 1f) < (enemyLevel + enemyMiss + 50 - DataManager.Instance.playerLevel) / 500f)
         {
             damage = 0;
         }
         // 치명타
-        else if (Random.Range(0f, 1f) < (DataManager.Instance.playerLevel + 50 - (enemyLevel + DataManager.Instance.critical_per)) / 1200f)
+        else if (Random.Range(0f, 1f) < (DataManager.Instance.playerLevel + DataManager.Instance.critical_per + 50 - enemyLevel) / 1200f)
         {
             damage = Random.Range(DataManager.Instance.attackMin, DataManager.Instance.attackMax) * 2 - enemyDefense;
         }

@@ -87,12 +87,14 @@ public class GameManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Stops all coroutines and clears every tagged enemy and ingredient, so a new mode starts with
-	/// an empty field.
+	/// Stops all coroutines, and with them their spawners' flags and count, and clears every tagged
+	/// enemy and ingredient, so a new mode starts with an empty field.
 	/// </summary>
 	public void Clear () {
 			SoundManager.Instance.StopSound("BGM");
 			StopAllCoroutines();
+			EnemyStart_CoOn = PortionTop_CoOn = JangbiTop_CoOn = BossReid_CoOn = false;
+			BossOpenCount = 0;
 			EnemySet = GameObject.FindGameObjectsWithTag("Enemy");
 			for (int i = 0; i < EnemySet.Length; i++)
 			{
@@ -175,9 +177,8 @@ public class GameManager : MonoBehaviour {
 				character.Info.armor_index = DataManager.Instance.armorCharIndex;
 				break;
 			case 3:
-				// Only the colour is set here; the hood keeps whatever armor_index the character
-				// already holds, even though the random roll stores one.
 				character.Info.armor_part = "hood-a";
+				character.Info.armor_index = DataManager.Instance.armorCharIndex;
 				character.Info.armor_color = DataManager.Instance.armorCharColor;
 				break;
 			case 4:
@@ -218,9 +219,7 @@ public class GameManager : MonoBehaviour {
 	public void CharacterSetting() {
 		character.Info.order = 1;
 		DataManager.Instance.tribe = UnityEngine.Random.Range(0,8);
-		// This range yields 0..5, but only weapon types 0..4 have a case, so a roll of 5 leaves
-		// the previous weapon part unchanged.
-		DataManager.Instance.weaponChar = UnityEngine.Random.Range(0,6);
+		DataManager.Instance.weaponChar = UnityEngine.Random.Range(0,5);
 		DataManager.Instance.armorChar = UnityEngine.Random.Range(0,5);
 
 		switch (DataManager.Instance.tribe) {
@@ -567,7 +566,7 @@ public class GameManager : MonoBehaviour {
 		int bossRiedCount = 0;
 			bossRiedCount = DataManager.Instance.BossReidStage - 1;
 			while(bossRiedCount > 41)
-				bossRiedCount -= 41;
+				bossRiedCount -= 42;
 			
 			if(player.transform.position.x <= 0) {
 				Instantiate(BossEnemyList_Prepab[bossRiedCount], new Vector3(3f, Random.Range(2.45f, 3.25f), 0), Quaternion.Euler(new Vector3(0,0,0)));
@@ -652,7 +651,7 @@ public class GameManager : MonoBehaviour {
 		} else if(DataManager.Instance.gameSpeed4Full == 1 && DataManager.Instance.playSpeed == 2) {
 			DataManager.Instance.playSpeed = 4;
 			Time.timeScale = DataManager.Instance.playSpeed;
-		} else if(DataManager.Instance.playSpeed == 2 && DataManager.Instance.playSpeed4Time != 0 && DataManager.Instance.gameSpeed4Full != 1) {
+		} else if(DataManager.Instance.playSpeed == 2 && DataManager.Instance.playSpeed4Time > 0 && DataManager.Instance.gameSpeed4Full != 1) {
 			DataManager.Instance.playSpeed = 4;
 			Time.timeScale = DataManager.Instance.playSpeed;
 		} else {

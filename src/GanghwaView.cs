@@ -446,10 +446,13 @@ public class GanghwaView : MonoBehaviour
 
     /// <summary>
     /// One attempt on the selected slot of the chosen set. The order is: max-level check, cost
-    /// check, charge, then roll. Chances and stats are rebuilt at the end whatever the outcome.
+    /// check, charge, then roll. Stats are rebuilt at the end whatever the outcome, chances only
+    /// after an attempt.
     /// </summary>
     public void Ganghwa_Button()
     {
+        // Every attempt spends runes, so a refused one leaves this unchanged.
+        long runeBefore = DataManager.Instance.rune;
         // The click sound plays before any check, so it also plays on a refused attempt.
         SoundManager.Instance.PlaySound("button");
         // Same priority as in Update, so the slot charged is the one displayed.
@@ -471,10 +474,10 @@ public class GanghwaView : MonoBehaviour
                             // increase.
                             DataManager.Instance.rune -= ((DataManager.Instance.weaponCurrentLevel + 1) * GanghwaRune);
                             DataManager.Instance.gold -= ((DataManager.Instance.weaponCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.weaponCurrentLevel + 1));
-                            // Random.Range with int arguments returns 0 to 99. With 98.5, rolls 0
-                            // to 98 pass, which is 99 of 100. With 100, every roll passes. With a
-                            // value below 0, none do.
-                            if (Random.Range(0, 100) <= weapon_Per)
+                            // Random.Range with int arguments returns 0 to 99. With 85, rolls 0
+                            // to 84 pass, which is 85 of 100. With 100, every roll passes. With 0
+                            // or below, none do.
+                            if (Random.Range(0, 100) < weapon_Per)
                             {
                                 DataManager.Instance.MessageBox("강화에 성공하였습니다.\n장비능력치가 올랐습니다");
                                 SoundManager.Instance.PlaySound("upgrade");
@@ -511,7 +514,7 @@ public class GanghwaView : MonoBehaviour
                         {
                             DataManager.Instance.rune -= ((DataManager.Instance.shieldCurrentLevel + 1) * GanghwaRune);
                             DataManager.Instance.gold -= ((DataManager.Instance.shieldCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.shieldCurrentLevel + 1));
-                            if (Random.Range(0, 100) <= shield_Per)
+                            if (Random.Range(0, 100) < shield_Per)
                             {
                                 DataManager.Instance.MessageBox("강화에 성공하였습니다.\n장비능력치가 올랐습니다");
                                 SoundManager.Instance.PlaySound("upgrade");
@@ -543,7 +546,7 @@ public class GanghwaView : MonoBehaviour
                         {
                             DataManager.Instance.rune -= ((DataManager.Instance.armorCurrentLevel + 1) * GanghwaRune);
                             DataManager.Instance.gold -= ((DataManager.Instance.armorCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.armorCurrentLevel + 1));
-                            if (Random.Range(0, 100) <= armor_Per)
+                            if (Random.Range(0, 100) < armor_Per)
                             {
                                 DataManager.Instance.MessageBox("강화에 성공하였습니다.\n장비능력치가 올랐습니다");
                                 SoundManager.Instance.PlaySound("upgrade");
@@ -574,7 +577,7 @@ public class GanghwaView : MonoBehaviour
                         {
                             DataManager.Instance.rune -= ((DataManager.Instance.shoesCurrentLevel + 1) * GanghwaRune);
                             DataManager.Instance.gold -= ((DataManager.Instance.shoesCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.shoesCurrentLevel + 1));
-                            if (Random.Range(0, 100) <= shoes_Per)
+                            if (Random.Range(0, 100) < shoes_Per)
                             {
                                 DataManager.Instance.MessageBox("강화에 성공하였습니다.\n장비능력치가 올랐습니다");
                                 SoundManager.Instance.PlaySound("upgrade");
@@ -605,7 +608,7 @@ public class GanghwaView : MonoBehaviour
                         {
                             DataManager.Instance.rune -= ((DataManager.Instance.amuletCurrentLevel + 1) * GanghwaRune);
                             DataManager.Instance.gold -= ((DataManager.Instance.amuletCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.amuletCurrentLevel + 1));
-                            if (Random.Range(0, 100) <= amulet_Per)
+                            if (Random.Range(0, 100) < amulet_Per)
                             {
                                 DataManager.Instance.MessageBox("강화에 성공하였습니다.\n장비능력치가 올랐습니다");
                                 SoundManager.Instance.PlaySound("upgrade");
@@ -636,7 +639,7 @@ public class GanghwaView : MonoBehaviour
                         {
                             DataManager.Instance.rune -= ((DataManager.Instance.ring1CurrentLevel + 1) * GanghwaRune);
                             DataManager.Instance.gold -= ((DataManager.Instance.ring1CurrentLevel + 1) * GanghwaGold * (DataManager.Instance.ring1CurrentLevel + 1));
-                            if (Random.Range(0, 100) <= ring1_Per)
+                            if (Random.Range(0, 100) < ring1_Per)
                             {
                                 DataManager.Instance.MessageBox("강화에 성공하였습니다.\n장비능력치가 올랐습니다");
                                 SoundManager.Instance.PlaySound("upgrade");
@@ -668,7 +671,7 @@ public class GanghwaView : MonoBehaviour
                         {
                             DataManager.Instance.rune -= ((DataManager.Instance.ring2CurrentLevel + 1) * GanghwaRune);
                             DataManager.Instance.gold -= ((DataManager.Instance.ring2CurrentLevel + 1) * GanghwaGold * (DataManager.Instance.ring2CurrentLevel + 1));
-                            if (Random.Range(0, 100) <= ring2_Per)
+                            if (Random.Range(0, 100) < ring2_Per)
                             {
                                 DataManager.Instance.MessageBox("강화에 성공하였습니다.\n장비능력치가 올랐습니다");
                                 SoundManager.Instance.PlaySound("upgrade");
@@ -706,7 +709,7 @@ public class GanghwaView : MonoBehaviour
                         {
                             DataManager.Instance.rune -= ((DataManager.Instance.Inven_weaponCurrentLevel + 1) * GanghwaRune);
                             DataManager.Instance.gold -= ((DataManager.Instance.Inven_weaponCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.Inven_weaponCurrentLevel + 1));
-                            if (Random.Range(0, 100) <= Inven_weapon_Per)
+                            if (Random.Range(0, 100) < Inven_weapon_Per)
                             {
                                 DataManager.Instance.MessageBox("강화에 성공하였습니다.\n장비능력치가 올랐습니다");
                                 SoundManager.Instance.PlaySound("upgrade");
@@ -738,7 +741,7 @@ public class GanghwaView : MonoBehaviour
                         {
                             DataManager.Instance.rune -= ((DataManager.Instance.Inven_shieldCurrentLevel + 1) * GanghwaRune);
                             DataManager.Instance.gold -= ((DataManager.Instance.Inven_shieldCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.Inven_shieldCurrentLevel + 1));
-                            if (Random.Range(0, 100) <= Inven_shield_Per)
+                            if (Random.Range(0, 100) < Inven_shield_Per)
                             {
                                 DataManager.Instance.MessageBox("강화에 성공하였습니다.\n장비능력치가 올랐습니다");
                                 SoundManager.Instance.PlaySound("upgrade");
@@ -769,7 +772,7 @@ public class GanghwaView : MonoBehaviour
                         {
                             DataManager.Instance.rune -= ((DataManager.Instance.Inven_armorCurrentLevel + 1) * GanghwaRune);
                             DataManager.Instance.gold -= ((DataManager.Instance.Inven_armorCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.Inven_armorCurrentLevel + 1));
-                            if (Random.Range(0, 100) <= Inven_armor_Per)
+                            if (Random.Range(0, 100) < Inven_armor_Per)
                             {
                                 DataManager.Instance.MessageBox("강화에 성공하였습니다.\n장비능력치가 올랐습니다");
                                 SoundManager.Instance.PlaySound("upgrade");
@@ -799,7 +802,7 @@ public class GanghwaView : MonoBehaviour
                         {
                             DataManager.Instance.rune -= ((DataManager.Instance.Inven_shoesCurrentLevel + 1) * GanghwaRune);
                             DataManager.Instance.gold -= ((DataManager.Instance.Inven_shoesCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.Inven_shoesCurrentLevel + 1));
-                            if (Random.Range(0, 100) <= Inven_shoes_Per)
+                            if (Random.Range(0, 100) < Inven_shoes_Per)
                             {
                                 DataManager.Instance.MessageBox("강화에 성공하였습니다.\n장비능력치가 올랐습니다");
                                 SoundManager.Instance.PlaySound("upgrade");
@@ -829,7 +832,7 @@ public class GanghwaView : MonoBehaviour
                         {
                             DataManager.Instance.rune -= ((DataManager.Instance.Inven_amuletCurrentLevel + 1) * GanghwaRune);
                             DataManager.Instance.gold -= ((DataManager.Instance.Inven_amuletCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.Inven_amuletCurrentLevel + 1));
-                            if (Random.Range(0, 100) <= Inven_amulet_Per)
+                            if (Random.Range(0, 100) < Inven_amulet_Per)
                             {
                                 DataManager.Instance.MessageBox("강화에 성공하였습니다.\n장비능력치가 올랐습니다");
                                 SoundManager.Instance.PlaySound("upgrade");
@@ -861,7 +864,7 @@ public class GanghwaView : MonoBehaviour
                         {
                             DataManager.Instance.rune -= ((DataManager.Instance.Inven_ringCurrentLevel + 1) * GanghwaRune);
                             DataManager.Instance.gold -= ((DataManager.Instance.Inven_ringCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.Inven_ringCurrentLevel + 1));
-                            if (Random.Range(0, 100) <= Inven_ring_Per)
+                            if (Random.Range(0, 100) < Inven_ring_Per)
                             {
                                 DataManager.Instance.MessageBox("강화에 성공하였습니다.\n장비능력치가 올랐습니다");
                                 SoundManager.Instance.PlaySound("upgrade");
@@ -893,7 +896,7 @@ public class GanghwaView : MonoBehaviour
                         {
                             DataManager.Instance.rune -= ((DataManager.Instance.Inven_ring2CurrentLevel + 1) * GanghwaRune);
                             DataManager.Instance.gold -= ((DataManager.Instance.Inven_ring2CurrentLevel + 1) * GanghwaGold * (DataManager.Instance.Inven_ring2CurrentLevel + 1));
-                            if (Random.Range(0, 100) <= Inven_ring2_Per)
+                            if (Random.Range(0, 100) < Inven_ring2_Per)
                             {
                                 DataManager.Instance.MessageBox("강화에 성공하였습니다.\n장비능력치가 올랐습니다");
                                 SoundManager.Instance.PlaySound("upgrade");
@@ -924,7 +927,7 @@ public class GanghwaView : MonoBehaviour
         // refreshed from the possibly raised level.
         DataManager.Instance.StatCalculation();
         // Runs after the level change so the next chance uses the new level. It also clears any
-        // ticket boost, even when the attempt was refused and nothing was spent.
-        GanghwaCalculation();
+        // ticket boost, which a refused attempt keeps.
+        if (DataManager.Instance.rune != runeBefore) GanghwaCalculation();
     }
 }

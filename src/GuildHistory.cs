@@ -56,10 +56,9 @@ public class GuildHistory : MonoBehaviour
 	IEnumerator Server_Co()
     {
         // 스테이지 업로드
-        string url = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_1/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.bestStage.ToString() + "/" + "0" + "/" + DataManager.Instance.bestStageHero);
-        string urlWithEscape = System.Uri.EscapeUriString(url);
+        string url = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_1/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.bestStage.ToString() + "/" + "0" + "/" + System.Uri.EscapeDataString(DataManager.Instance.bestStageHero));
 
-        WWW www = new WWW(urlWithEscape);
+        WWW www = new WWW(url);
         yield return www;
 
         if (www.isDone)
@@ -70,10 +69,9 @@ public class GuildHistory : MonoBehaviour
     IEnumerator Server2_Co()
     {
         // 방이념스테이지 업로드
-        string url2 = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_2/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.bestBossRiedStage.ToString() + "/" + "0" +"/" + DataManager.Instance.bestBossRiedStageHero);
-        string urlWithEscape2 = System.Uri.EscapeUriString(url2);
+        string url2 = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_2/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.bestBossRiedStage.ToString() + "/" + "0" +"/" + System.Uri.EscapeDataString(DataManager.Instance.bestBossRiedStageHero));
 
-        WWW www2 = new WWW(urlWithEscape2);
+        WWW www2 = new WWW(url2);
         yield return www2;
 
         StartCoroutine("Rank_2_Co");
@@ -81,10 +79,9 @@ public class GuildHistory : MonoBehaviour
     IEnumerator Server3_Co()
     {
         // 물약의탑 업로드
-        string url3 = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_3/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.bestPortionStage.ToString() + "/" + "0" + "/" + DataManager.Instance.bestPortionStageHero);
-        string urlWithEscape3 = System.Uri.EscapeUriString(url3);
+        string url3 = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_3/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.bestPortionStage.ToString() + "/" + "0" + "/" + System.Uri.EscapeDataString(DataManager.Instance.bestPortionStageHero));
 
-        WWW www3 = new WWW(urlWithEscape3);
+        WWW www3 = new WWW(url3);
         yield return www3;
 
         StartCoroutine("Rank_3_Co");
@@ -92,10 +89,9 @@ public class GuildHistory : MonoBehaviour
     IEnumerator Server4_Co()
     {
         // 장비의탑
-        string url4 = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_4/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.bestJangbiStage.ToString() + "/" + "0"  + "/" + DataManager.Instance.bestJangbiStageHero);
-        string urlWithEscape4 = System.Uri.EscapeUriString(url4);
+        string url4 = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_4/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.bestJangbiStage.ToString() + "/" + "0"  + "/" + System.Uri.EscapeDataString(DataManager.Instance.bestJangbiStageHero));
 
-        WWW www4 = new WWW(urlWithEscape4);
+        WWW www4 = new WWW(url4);
         yield return www4;
 
         StartCoroutine("Rank_4_Co");
@@ -103,10 +99,9 @@ public class GuildHistory : MonoBehaviour
     IEnumerator Server5_Co()
     {
         // 잡은몬스터
-        string url5 = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_5/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.totalKillMob.ToString() + "/" + "0" + "/" + DataManager.Instance.bestStageHero);
-        string urlWithEscape5 = System.Uri.EscapeUriString(url5);
+        string url5 = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_5/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.totalKillMob.ToString() + "/" + "0" + "/" + System.Uri.EscapeDataString(DataManager.Instance.bestStageHero));
 
-        WWW www5 = new WWW(urlWithEscape5);
+        WWW www5 = new WWW(url5);
         yield return www5;
 
         StartCoroutine("Rank_5_Co");
@@ -114,10 +109,9 @@ public class GuildHistory : MonoBehaviour
     IEnumerator Server6_Co()
     {
         // 잡은보스몬스터
-        string url6 = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_6/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.totalKillBossMob.ToString() + "/" + "0" + "/" + DataManager.Instance.bestStageHero);
-        string urlWithEscape6 = System.Uri.EscapeUriString(url6);
+        string url6 = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_6/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.totalKillBossMob.ToString() + "/" + "0" + "/" + System.Uri.EscapeDataString(DataManager.Instance.bestStageHero));
 
-        WWW www6 = new WWW(urlWithEscape6);
+        WWW www6 = new WWW(url6);
         yield return www6;
 
         StartCoroutine("Rank_6_Co");
@@ -125,10 +119,9 @@ public class GuildHistory : MonoBehaviour
     IEnumerator Server7_Co()
     {
         // 잡은탑몬스터
-        string url7 = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_7/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.totalKillTopMob.ToString() + "/" + "0"  + "/" + DataManager.Instance.bestStageHero);
-        string urlWithEscape7 = System.Uri.EscapeUriString(url7);
+        string url7 = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_7/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.totalKillTopMob.ToString() + "/" + "0"  + "/" + System.Uri.EscapeDataString(DataManager.Instance.bestStageHero));
 
-        WWW www7 = new WWW(urlWithEscape7);
+        WWW www7 = new WWW(url7);
         yield return www7;
 
         StartCoroutine("Rank_7_Co");
@@ -136,10 +129,9 @@ public class GuildHistory : MonoBehaviour
     IEnumerator Server8_Co()
     {
         // 용사레벨 누적
-        string url8 = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_8/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.playerTotalLevel.ToString() + "/" + "0"  + "/" + DataManager.Instance.bestStageHero);
-        string urlWithEscape8 = System.Uri.EscapeUriString(url8);
+        string url8 = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_8/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.playerTotalLevel.ToString() + "/" + "0"  + "/" + System.Uri.EscapeDataString(DataManager.Instance.bestStageHero));
 
-        WWW www8 = new WWW(urlWithEscape8);
+        WWW www8 = new WWW(url8);
         yield return www8;
 
         StartCoroutine("Rank_8_Co");
@@ -147,10 +139,9 @@ public class GuildHistory : MonoBehaviour
     IEnumerator Server9_Co()
     {
         // 총 사용물약
-        string url9 = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_9/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.totalUsePortion.ToString() + "/" + "0"  + "/" + DataManager.Instance.bestStageHero);
-        string urlWithEscape9 = System.Uri.EscapeUriString(url9);
+        string url9 = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_9/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.totalUsePortion.ToString() + "/" + "0"  + "/" + System.Uri.EscapeDataString(DataManager.Instance.bestStageHero));
 
-        WWW www9 = new WWW(urlWithEscape9);
+        WWW www9 = new WWW(url9);
         yield return www9;
 
         StartCoroutine("Rank_9_Co");
@@ -159,10 +150,9 @@ public class GuildHistory : MonoBehaviour
     IEnumerator Server10_Co()
     {
         // 레벨
-        string url10 = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_10/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.playerBestLevel.ToString() + "/" + "0" + "/" + DataManager.Instance.bestLevelHero);
-        string urlWithEscape10 = System.Uri.EscapeUriString(url10);
+        string url10 = string.Format("http://dreamlo.com/lb/PRIVATE_CODE_10/add/" + DataManager.Instance.NickNameACII + "/" + DataManager.Instance.playerBestLevel.ToString() + "/" + "0" + "/" + System.Uri.EscapeDataString(DataManager.Instance.bestLevelHero));
 
-        WWW www10 = new WWW(urlWithEscape10);
+        WWW www10 = new WWW(url10);
         yield return www10;
 
         StartCoroutine("Rank_10_Co");
@@ -333,7 +323,7 @@ public class GuildHistory : MonoBehaviour
     {        
         DataManager.Instance.Ranking_ID = (DataManager.Instance.playerGuild + "," + DataManager.Instance.android_ID);
 
-        DataManager.Instance.NickNameACII = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(DataManager.Instance.Ranking_ID));
+        DataManager.Instance.NickNameACII = System.Uri.EscapeDataString(System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(DataManager.Instance.Ranking_ID)));
         
         stageRank = "?";
         BossRiedRank = "?";
@@ -386,9 +376,9 @@ public class GuildHistory : MonoBehaviour
                     for (int j = 0; j < words.Length - 5; j = j + 6)
                     {
                         string[] nickname = System.Text.Encoding.UTF8.GetString(System.Convert.FromBase64String(words[j + 0])).ToString().Split(new char[] { ',' });
-                        if (DataManager.Instance.android_ID == nickname[1])
+                        if (DataManager.Instance.android_ID == nickname[nickname.Length - 1])
                         {
-                            blackListName = (nickname[1]);
+                            blackListName = (nickname[nickname.Length - 1]);
                         }
                     }
 

@@ -12,7 +12,7 @@ public class IngredientsBox : MonoBehaviour
         gameManager = GameObject.FindGameObjectWithTag("GameManager");
     }
 
-    void FixedUpdate()
+    void Update()
     {
         //모바일 터치시
         if (Input.GetMouseButtonDown(0))

@@ -732,9 +732,7 @@ public class JangbiWindow : MonoBehaviour {
 						Jangbi_Content.text += "<color=\"#ffff00\">" + "\n치명타 +" + (DataManager.Instance.ring2AddEffectCount [i]+(DataManager.Instance.ring2CurrentLevel * DataManager.Instance.ring2CurrentLevel)).ToString("n0") + "</Color>";
 						break;
 					case 4 : //체력
-						// In this case the health bonus is printed from the count alone, with no
-						// level term. A count of 50 shows "+50" at any level.
-						Jangbi_Content.text += "<color=\"#ffff00\">" + "\n체력 +" + (DataManager.Instance.ring2AddEffectCount [i]).ToString("n0") + "</Color>";
+						Jangbi_Content.text += "<color=\"#ffff00\">" + "\n체력 +" + (DataManager.Instance.ring2AddEffectCount [i]+(DataManager.Instance.ring2CurrentLevel * DataManager.Instance.ring2CurrentLevel)).ToString("n0") + "</Color>";
 						break;
 					case 5 : //공격속도
 						Jangbi_Content.text += "<color=\"#ffff00\">" + "\n공격속도 -" + DataManager.Instance.ring2AddEffectCount [i].ToString("f1") + "</Color>";

@@ -443,12 +443,12 @@ public class PlayerMoveNew : MonoBehaviour, IAnimEventListener
         float damage = 0;
 
         // 회피 계산
-        if (Random.Range(0f, 1f) < (DataManager.Instance.playerLevel + 50 - (Enemy.GetComponent<EnemyFSM>().enemyLevel + DataManager.Instance.miss)) / 500f)
+        if (Random.Range(0f, 1f) < (DataManager.Instance.playerLevel + DataManager.Instance.miss + 50 - Enemy.GetComponent<EnemyFSM>().enemyLevel) / 500f)
         {
             damage = 0;
         }
         // 치명타
-        else if (Random.Range(0f, 1f) < (Enemy.GetComponent<EnemyFSM>().enemyLevel + 50 - (DataManager.Instance.playerLevel + Enemy.GetComponent<EnemyFSM>().enemyCritical_per)) / 1200f)
+        else if (Random.Range(0f, 1f) < (Enemy.GetComponent<EnemyFSM>().enemyLevel + Enemy.GetComponent<EnemyFSM>().enemyCritical_per + 50 - DataManager.Instance.playerLevel) / 1200f)
         {
             SoundManager.Instance.PlaySound("hit");
             SoundManager.Instance.PlaySound("hit");

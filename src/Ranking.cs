@@ -61,11 +61,12 @@ public class Ranking : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Blanks every row before a new fetch, so fewer returned entries do not leave stale rows
-	/// behind.
+	/// Stops an earlier fetch and blanks every row before a new fetch, so neither a late reply nor
+	/// fewer returned entries leave another board's rows behind.
 	/// </summary>
 	private void RankingViewReset()
 	{
+		StopAllCoroutines ();
 		for (int i = 0; i < Rank_GuildName.Length; i++) {
 			Rank_GuildName [i].text = "Loading..";
 			Rank_Score [i].text = string.Empty;

@@ -23,7 +23,7 @@ public class systemManager : MonoBehaviour {
         WWW www = new WWW(url);
         yield return www;
 
-        if (www.isDone)
+        if (string.IsNullOrEmpty(www.error))
         {
             if(www.text=="v_b")
             {

@@ -113,11 +113,14 @@ public class EnhancementTests
     }
 
     [Fact]
-    public void BoostTicketsRaiseTheChanceUpTo100UntilTheNextAttemptAndRefusalsSpendNothing()
+    public void BoostTicketsRaiseTheChanceUpTo100UntilTheNextAttemptAndRefusalsSpendNothingAndKeepIt()
     {
         var popup = Open();
         Play.Data.weaponMaxLevel = 50;
-        Play.Data.weaponCurrentLevel = 29; // 55%, shown once an attempt recomputes it
+        Play.Data.weaponCurrentLevel = 29; // 55%, shown once the popup opens again
+        Play.Get<ViewManager>().GanghwaPopup_Close_Button();
+        Engine.Frame(1f / 40);
+        Play.Get<ViewManager>().GanghwaPopup_Button();
         Play.Data.reinforce10 = 2;
         Play.Data.reinforce20 = 1;
 
@@ -151,9 +154,14 @@ public class EnhancementTests
         Assert.Equal("강화 증가권이 없습니다. 상점에서 구매하세요.", Play.Data.MessageBox_Text.text);
         Assert.Equal(0, Play.Data.reinforce10);
 
-        // any attempt, even a refused one, drops the boost
+        // a refused attempt keeps the boost; the next attempt spends it
         popup.Ganghwa_Button();
         Engine.Frame(1f / 40);
-        Assert.Equal("성공확률 : 55%", popup.Success_PerText.text);
+        Assert.Equal("성공확률 : 100%", popup.Success_PerText.text);
+        Play.Data.rune = 480;
+        popup.Ganghwa_Button();
+        Assert.Equal(30, Play.Data.weaponCurrentLevel);
+        Engine.Frame(1f / 40);
+        Assert.Equal("성공확률 : 53.5%", popup.Success_PerText.text);
     }
 }

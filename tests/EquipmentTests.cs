@@ -30,6 +30,10 @@ public class EquipmentTests
         Engine.Frame(1f / 40);
         Assert.False(screen.JangbiTutorialPanel.activeSelf);
 
+        // the worn second ring's health bonus grows with its level, as every slot's does
+        Play.Data.ring2Name = "반지"; Play.Data.ring2CurrentLevel = 3;
+        Play.Data.ring2AddEffectNumber = new[] { 4, 0, 0, 0, 0 }; Play.Data.ring2AddEffectCount = new[] { 50f, 0, 0, 0, 0 };
+
         for (int i = 0; i < Keys.Length; i++)
         {
             // a stored item shows with change and discard; discarding empties the store only
@@ -50,6 +54,7 @@ public class EquipmentTests
             Engine.Frame(1f / 40);
             Assert.Contains("보관" + i, popup.Inven_Jangbi_name.text);
             Assert.False(popup.NoInvenJangbi_OB.activeSelf);
+            if (Keys[i] == "ring2") Assert.Contains("체력 +59", popup.Jangbi_Content.text); // 50 + 3²
             Play.Data.Jangbi_Change();
             Assert.False(popup.gameObject.activeSelf);
             Assert.Equal("보관" + i, Get(Keys[i] + "Name"));

@@ -33,6 +33,15 @@ public class FieldTests
         Assert.False(Play.Find("BG0").activeSelf);
         Play.Wait(1f);
         Assert.True(Enemies() > 0);
+
+        // the field cleared while enemies still come, as a new hero's start does: the next start brings six, then the boss
+        Play.Wait(2.5f);
+        var manager = Play.Get<GameManager>();
+        manager.Clear();
+        manager.GameStart();
+        Play.Wait(5.5f);
+        Assert.True(Enemies() > 0);
+        Assert.DoesNotContain(GameObject.FindGameObjectsWithTag("Enemy"), o => o.name.StartsWith("Boss"));
     }
 
     [Fact]

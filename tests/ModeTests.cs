@@ -66,10 +66,12 @@ public class ModeTests
         Input.Tap(box.transform.position + new Vector3(1.5f, 0, 0));
         Engine.Frame(1f / 40);
         Assert.Contains(box, Engine.SceneObjects);
+        int Effects() => Engine.SceneObjects.Count(o => o.name == "IngredientsEffect(Clone)");
+        int effects = Effects(); // the miss may have touched another box
         Input.Tap(box.transform.position);
-        Engine.Frame(1f / 40);
+        Engine.Frame(1f / 20); // a slow frame: one pickup all the same
         Assert.DoesNotContain(box, Engine.SceneObjects);
-        Assert.Contains(Engine.SceneObjects, o => o.name == "IngredientsEffect(Clone)");
+        Assert.Equal(effects + 1, Effects());
         Play.Wait(4); // it flies to the rune counter and is gone
         Assert.DoesNotContain(Engine.SceneObjects, o => o.name == "IngredientsEffect(Clone)");
 

@@ -104,7 +104,7 @@ public class RuleTests
     }
 
     [Fact]
-    public void EnemyHitIsDodgedCriticalOrNormalAndNeverHeals()
+    public void HitsAreDodgedByEvasionCriticalByCriticalOrNormalAndNeverHeal()
     {
         Play.Load();
         var d = Play.Data;
@@ -112,21 +112,31 @@ public class RuleTests
         d.attackMin = d.attackMax = 10; d.critical_per = 0;
         e.enemyDefense = 5; e.enemyCurrent_hp = 100;
 
-        e.enemyLevel = 1000; e.enemyMiss = 0; d.playerLevel = 0; // dodge chance > 1
+        e.enemyLevel = 0; e.enemyMiss = 1000; d.playerLevel = 0; // the enemy's evasion: dodge chance > 1
         e.Damage();
         Assert.Equal(100, e.enemyCurrent_hp);
 
-        e.enemyLevel = 1; e.enemyMiss = 10000; d.playerLevel = 5000; // no dodge, critical chance > 1
+        e.enemyMiss = 0; d.playerLevel = 100; d.critical_per = 2000; // no dodge, the hero's critical: chance > 1
         e.Damage();
         Assert.Equal(85, e.enemyCurrent_hp); // 10 * 2 - 5
 
-        e.enemyLevel = 1000; d.playerLevel = 0; // no dodge, no critical
+        d.critical_per = -2000; // no dodge, no critical
         e.Damage();
         Assert.Equal(80, e.enemyCurrent_hp); // 10 - 5
 
         e.enemyDefense = 50;
         e.Damage();
         Assert.Equal(80, e.enemyCurrent_hp);
+
+        // the hero's side of the same roll: his evasion dodges, the enemy's critical doubles
+        var hero = Play.Get<PlayerMoveNew>();
+        e.enemyAttack = 30; d.defense = 10; d.playerCurrent_hp = 1000;
+        d.miss = 1000;
+        hero.Damage(e.gameObject);
+        Assert.Equal(1000, d.playerCurrent_hp);
+        d.miss = -2000; e.enemyCritical_per = 2000;
+        hero.Damage(e.gameObject);
+        Assert.Equal(950, d.playerCurrent_hp); // 30 * 2 - 10
     }
 
     [Fact]
@@ -138,7 +148,7 @@ public class RuleTests
         EnemyFSM Kill(int mode, bool boss = false)
         {
             var e = Enemy();
-            e.boss = boss; e.enemyLevel = 3; e.enemyMiss = 10000; e.enemyDefense = 0; e.enemyCurrent_hp = 1;
+            e.boss = boss; e.enemyLevel = 3; e.enemyMiss = -10000; e.enemyDefense = 0; e.enemyCurrent_hp = 1;
             e.enemyExp = 10; e.enemyGold = 20;
             d.ModeNumber = mode;
             e.Damage();

@@ -15,9 +15,9 @@ public class WebServiceTests
 {
     static readonly HttpClient http = new HttpClient(new HttpClientHandler { Proxy = new WebProxy(Play.Services.Value), UseProxy = true });
 
-    // Another player's entry, as their game uploads it: NAME is Base64 of "guild,id".
+    // Another player's entry, as their game uploads it: NAME is Base64 of "guild,id", escaped.
     static void Add(string code, string guild, long score) =>
-        Add(code + "/add/" + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(guild + ",id")) + "/" + score + "/0/x");
+        Add(code + "/add/" + Uri.EscapeDataString(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(guild + ",id"))) + "/" + score + "/0/x");
 
     static void Add(string path) => http.GetStringAsync("http://dreamlo.com/lb/" + path).Wait();
 
@@ -52,7 +52,7 @@ public class WebServiceTests
         Add("PRIVATE_CODE_5", "앞선가문", 1000000);
         Add("PRIVATE_CODE_6", "먼저온가문", 100);
         Play.Load();
-        Play.NewGame("기록가문");
+        Play.NewGame("믿음가문"); // its Base64 name holds '+' and '/'
         Play.Data.totalKillMob = 500000;
         Play.Data.totalKillBossMob = 500000;
         Play.Get<ViewManager>().History_Button();
@@ -90,6 +90,14 @@ public class WebServiceTests
         Until(() => Play.Text("Rank_GuildName1") == "둘째가문");
         Assert.Equal("첫째가문", Play.Text("Rank_GuildName0"));
         Assert.Equal("둘째가문", Play.Text("Rank_GuildName1"));
+
+        // a tab chosen before the last tab's reply came shows its own board's rows only
+        for (int k = 0; k < 30; k++) Add("PRIVATE_CODE_10", "레벨판가문" + k, 1000 + k);
+        tabs[0]();
+        tabs[1]();
+        Until(() => Play.Text("Rank_GuildName0") == "가문1");
+        Until(() => false, 1);
+        Assert.DoesNotContain(Enumerable.Range(0, 30), r => Play.Text("Rank_GuildName" + r).StartsWith("레벨판"));
     }
 
     static void UseCoupon(string code)
@@ -120,7 +128,7 @@ public class WebServiceTests
     }
 
     [Fact]
-    public void CouponAnswersGiveGemsOnlyOrNoSuchCoupon()
+    public void CouponAnswersGiveGemsOnlyOrNoSuchCouponAndOfflineSaysSo()
     {
         Play.Load();
         Play.NewGame();
@@ -135,6 +143,17 @@ public class WebServiceTests
         Play.Get<ViewManager>().Cupon_Button();
         UseCoupon("NOSUCHCOUPON");
         Assert.Equal("없는쿠폰입니다.", Play.Text("MessageBox_Text"));
+        Assert.Equal(dia + 30, Play.Data.dia);
+
+        // offline: a port nothing listens on
+        var closed = new TcpListener(IPAddress.Loopback, 0);
+        closed.Start();
+        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + ((IPEndPoint)closed.LocalEndpoint).Port);
+        closed.Stop();
+        Play.Get<ViewManager>().Cupon_Button();
+        UseCoupon("GEMGIFT");
+        Environment.SetEnvironmentVariable("http_proxy", Play.Services.Value);
+        Assert.Equal("인터넷 접속을 확인해 주세요.", Play.Text("MessageBox_Text"));
         Assert.Equal(dia + 30, Play.Data.dia);
     }
 }

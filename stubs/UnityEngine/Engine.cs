@@ -1,5 +1,5 @@
 // Stand-in for the Unity player loop: keeps the one scene and the prefabs, sends the scripts their messages
-// (Awake, OnEnable, Start, FixedUpdate, Update, LateUpdate, OnDisable, OnApplicationQuit), runs coroutines,
+// (Awake, OnEnable, Start, FixedUpdate at each 0.02 s of game time, Update, LateUpdate, OnDisable, OnApplicationQuit), runs coroutines,
 // Invoke timers, Rigidbody2D motion and Destroy. The start (host/) drives it through the public members.
 using System;
 using System.Collections;
@@ -17,6 +17,7 @@ namespace UnityEngine
         static readonly List<(Object target, double due)> removals = new List<(Object, double)>();
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
         static bool loaded, quitSent;
+        static double fixedNow; // game time the fixed steps have reached, 0.02 s each
 
         // Set by Application.Quit.
         public static bool QuitRequested;
@@ -42,6 +43,7 @@ namespace UnityEngine
             }
             all.Clear(); coroutines.Clear(); invokes.Clear(); removals.Clear();
             loaded = quitSent = QuitRequested = false;
+            fixedNow = 0;
             Input.Clear();
             Time.Reset();
             PlayerPrefs.Forget();
@@ -67,7 +69,7 @@ namespace UnityEngine
         {
             Time.Advance(seconds);
             Input.BeginFrame();
-            Pass("FixedUpdate");
+            for (; fixedNow + 0.02 <= Time.now + Eps; fixedNow += 0.02) Pass("FixedUpdate");
             Pass("Update");
             foreach (Coroutine c in coroutines.ToArray()) if (!c.done && Ready(c)) Step(c);
             coroutines.RemoveAll(c => c.done);

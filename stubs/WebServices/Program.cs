@@ -103,20 +103,20 @@ namespace WebServices
                 }
             }
 
-            // /lb/CODE/add/NAME/SCORE/SECONDS/TEXT, /lb/CODE/pipe[/N], /lb/CODE/pipe-get/NAME (NAME is Base64 and may hold '/').
+            // /lb/CODE/add/NAME/SCORE/SECONDS/TEXT, /lb/CODE/pipe[/N], /lb/CODE/pipe-get/NAME, each part one path segment, escaped.
             string Dreamlo(string[] p)
             {
                 if (p.Length < 4 || p[1] != "lb") return null;
                 List<Entry> board;
-                if (p[3] == "add" && p.Length >= 8 && byPrivate.TryGetValue(p[2], out board))
+                if (p[3] == "add" && p.Length == 8 && byPrivate.TryGetValue(p[2], out board))
                 {
-                    string name = Unescape(string.Join("/", p, 4, p.Length - 7));
-                    long score = long.Parse(Unescape(p[p.Length - 3]));
+                    string name = Unescape(p[4]);
+                    long score = long.Parse(Unescape(p[5]));
                     Entry old = board.Find(e => e.Name == name);
                     if (old == null || score > old.Score)
                     {
                         board.Remove(old);
-                        board.Add(new Entry { Name = name, Score = score, Seconds = Unescape(p[p.Length - 2]), Text = Unescape(p[p.Length - 1]) });
+                        board.Add(new Entry { Name = name, Score = score, Seconds = Unescape(p[6]), Text = Unescape(p[7]) });
                     }
                     return "OK";
                 }
@@ -129,9 +129,9 @@ namespace WebServices
                     for (int i = 0; i < count; i++) text.Append(Line(sorted[i], i));
                     return text.ToString();
                 }
-                if (p[3] == "pipe-get" && p.Length > 4)
+                if (p[3] == "pipe-get" && p.Length == 5)
                 {
-                    string name = Unescape(string.Join("/", p, 4, p.Length - 4));
+                    string name = Unescape(p[4]);
                     int index = sorted.FindIndex(e => e.Name == name);
                     return index < 0 ? "" : Line(sorted[index], index);
                 }
