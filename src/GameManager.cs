@@ -57,15 +57,16 @@ public class GameManager : MonoBehaviour {
 		var www = new WWW(url);
 		yield return www;
 
-		// The notice is also shown when the request never finishes.
-		if (www.isDone) {
+		// The notice is also shown when the request fails.
+		if (string.IsNullOrEmpty(www.error)) {
 			if (www.text != null) {
 				char[] ch = {'|', '\n'};
 				string[] st = www.text.Split(ch);
 
 				// The reply is split on '|' and newline, and the second field is read as the
-				// latest version number; a newer server version shows the update notice.
-				if (DataManager.Instance.ver < int.Parse(st[1])) {
+				// latest version number; a newer server version shows the update notice. A reply
+				// with no second field shows nothing.
+				if (st.Length > 1 && DataManager.Instance.ver < int.Parse(st[1])) {
 					VerX_OB.SetActive(true);
 				}
 			}
