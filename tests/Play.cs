@@ -16,15 +16,22 @@ static class Play
     // so that no request leaves the machine.
     public static readonly Lazy<string> Services = new Lazy<string>(() =>
     {
-        var free = new TcpListener(IPAddress.Loopback, 0);
-        free.Start();
-        int port = ((IPEndPoint)free.LocalEndpoint).Port;
-        free.Stop();
+        int port = FreePort();
         new Thread(() => WebServices.Program.Main(new[] { port.ToString() })) { IsBackground = true }.Start();
         for (int i = 0; i < 500; i++)
             try { new TcpClient("127.0.0.1", port).Dispose(); break; } catch (SocketException) { Thread.Sleep(10); }
         return "http://127.0.0.1:" + port;
     });
+
+    // A loopback port that nothing listens on.
+    public static int FreePort()
+    {
+        var free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        int port = ((IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        return port;
+    }
 
     // Loads the scene with its own PlayerPrefs file (a new one unless given) and runs its first frame.
     public static string Load(string prefs = null)

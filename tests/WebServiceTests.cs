@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
 using System.Threading;
 using UnityEngine;
 using UnityEngine.UI;
@@ -145,11 +144,8 @@ public class WebServiceTests
         Assert.Equal("없는쿠폰입니다.", Play.Text("MessageBox_Text"));
         Assert.Equal(dia + 30, Play.Data.dia);
 
-        // offline: a port nothing listens on
-        var closed = new TcpListener(IPAddress.Loopback, 0);
-        closed.Start();
-        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + ((IPEndPoint)closed.LocalEndpoint).Port);
-        closed.Stop();
+        // offline: a proxy port nothing listens on
+        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + Play.FreePort());
         Play.Get<ViewManager>().Cupon_Button();
         UseCoupon("GEMGIFT");
         Environment.SetEnvironmentVariable("http_proxy", Play.Services.Value);
