@@ -241,7 +241,7 @@ public class DataManager : SaveData
         #endregion
 
         // The screen is kept awake, since idle play continues without touches.
-        Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
         AndroidNativeUtility.OnAndroidIdLoaded += OnAndroidIdLoaded;
         Singleton<AndroidNativeUtility>.Instance.LoadAndroidId();
@@ -1683,8 +1683,8 @@ public class DataManager : SaveData
             #endregion
             case 1:
                 #region 방패
-                int tempJangbiRank_Inven1 = (int)Inven_shieldMaxLevel + (int)Inven_shieldDefense;
-                int tempJangbiRank_Imsi1 = (int)Imsi_shieldMaxLevel + (int)Imsi_shieldDefense;
+                int tempJangbiRank_Inven1 = Inven_shieldMaxLevel + (int)Inven_shieldDefense;
+                int tempJangbiRank_Imsi1 = Imsi_shieldMaxLevel + (int)Imsi_shieldDefense;
                 if (tempJangbiRank_Inven1 <= tempJangbiRank_Imsi1)
                 {
                     Inven_shieldName = Imsi_shieldName;
@@ -2235,7 +2235,7 @@ public class DataManager : SaveData
             instance.bestLevelHero = Instance.playerGuildNumber.ToString("n0") + "대 용사 Lv" + Instance.playerLevel.ToString("n0") + " " + Instance.playerName;
             // The best level is submitted to the leaderboard only when it goes up, which avoids
             // repeat submissions.
-            Singleton<UM_GameServiceManager>.Instance.SubmitScore("leaderboard", (long)Instance.playerBestLevel);
+            Singleton<UM_GameServiceManager>.Instance.SubmitScore("leaderboard", Instance.playerBestLevel);
         }
 
 

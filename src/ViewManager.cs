@@ -40,7 +40,7 @@ public class ViewManager : MonoBehaviour {
 
         StageText.text = "STAGE " + ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond).ToString("n0");
         ExpText.text = DataManager.Instance.exp_Current.ToString("n0")+"/"+DataManager.Instance.exp_Max.ToString("n0");
-        Exp_bar.fillAmount = (float)DataManager.Instance.exp_Current/(float)DataManager.Instance.exp_Max;
+        Exp_bar.fillAmount = (float)DataManager.Instance.exp_Current/DataManager.Instance.exp_Max;
 
 
         if (Input.GetKeyDown(KeyCode.Escape))

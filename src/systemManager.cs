@@ -63,7 +63,7 @@ public class systemManager : MonoBehaviour {
     {
         SoundManager.Instance.PlaySound("button");
 
-        UM_GameServiceManager.Instance.SubmitScore("leaderboard", (long)DataManager.Instance.playerBestLevel);
+        UM_GameServiceManager.Instance.SubmitScore("leaderboard", DataManager.Instance.playerBestLevel);
         UM_GameServiceManager.Instance.ShowLeaderBoardsUI();
     }
 
