@@ -795,7 +795,7 @@ public class DataManager : SaveData
             // The number of bonus level-ups grows with each generation and with the total level.
             // For example, hero number 3 with total level 45 gets 3 + 45 / 10 = 7 (integer
             // division).
-            for (int num = 0; num < instance.playerGuildNumber + (instance.playerTotalLevel / 10); num++)
+            for (int i = 0; i < instance.playerGuildNumber + (instance.playerTotalLevel / 10); i++)
             {
                 instance.PlayerLevelUP();
             }
@@ -806,7 +806,7 @@ public class DataManager : SaveData
             if (instance.gene3 >= 1)
             {
                 instance.gene3 -= 1;
-                for (int num = 0; num < 100; num++)
+                for (int i = 0; i < 100; i++)
                 {
                     instance.PlayerLevelUP();
                 }
@@ -817,7 +817,7 @@ public class DataManager : SaveData
             else if (instance.gene2 >= 1)
             {
                 instance.gene2 -= 1;
-                for (int num = 0; num < 50; num++)
+                for (int i = 0; i < 50; i++)
                 {
                     instance.PlayerLevelUP();
                 }
@@ -828,7 +828,7 @@ public class DataManager : SaveData
             else if (instance.gene1 >= 1)
             {
                 instance.gene1 -= 1;
-                for (int num = 0; num < 25; num++)
+                for (int i = 0; i < 25; i++)
                 {
                     instance.PlayerLevelUP();
                 }
