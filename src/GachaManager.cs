@@ -206,18 +206,18 @@ public class GachaManager : MonoBehaviour
                                 DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, 3);
                                 break;
                             case 5:
-                                DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, 3); ;
+                                DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, 3);
                                 break;
                             case 6:
-                                DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel); ;
+                                DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                                 break;
                             case 7:
-                                DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel); ;
+                                DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                                 break;
                             case 8:
                                 // The upper bound grows twenty times faster than the other
                                 // level-scaled rolls. At best level 5 the roll is 1 to 99.
-                                DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel * 20); ;
+                                DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel * 20);
                                 break;
 
                             default:

@@ -170,7 +170,7 @@ public class GuildHistory : MonoBehaviour
                 char[] delimiterChars = { '|', '\n' };
                 string[] words = www.text.Split(delimiterChars);
 
-                stageRank = (int.Parse(words[5].ToString()) + 1).ToString();
+                stageRank = (int.Parse(words[5]) + 1).ToString();
             }
         }
     }
@@ -186,7 +186,7 @@ public class GuildHistory : MonoBehaviour
                 char[] delimiterChars = { '|', '\n' };
                 string[] words = www2.text.Split(delimiterChars);
 
-                BossRiedRank = (int.Parse(words[5].ToString()) + 1).ToString();
+                BossRiedRank = (int.Parse(words[5]) + 1).ToString();
             }
         }
     }
@@ -202,7 +202,7 @@ public class GuildHistory : MonoBehaviour
                 char[] delimiterChars = { '|', '\n' };
                 string[] words = www3.text.Split(delimiterChars);
 
-                PortionTopRank = (int.Parse(words[5].ToString()) + 1).ToString();
+                PortionTopRank = (int.Parse(words[5]) + 1).ToString();
             }
         }
     }
@@ -218,7 +218,7 @@ public class GuildHistory : MonoBehaviour
                 char[] delimiterChars = { '|', '\n' };
                 string[] words = www4.text.Split(delimiterChars);
 
-                JangbiTopRank = (int.Parse(words[5].ToString()) + 1).ToString();
+                JangbiTopRank = (int.Parse(words[5]) + 1).ToString();
             }
         }
     }
@@ -234,7 +234,7 @@ public class GuildHistory : MonoBehaviour
                 char[] delimiterChars = { '|', '\n' };
                 string[] words = www5.text.Split(delimiterChars);
 
-                totalKillMobRank = (int.Parse(words[5].ToString()) + 1).ToString();
+                totalKillMobRank = (int.Parse(words[5]) + 1).ToString();
             }
         }
     }
@@ -250,7 +250,7 @@ public class GuildHistory : MonoBehaviour
                 char[] delimiterChars = { '|', '\n' };
                 string[] words = www6.text.Split(delimiterChars);
 
-                totalKillBossMobRank = (int.Parse(words[5].ToString()) + 1).ToString();
+                totalKillBossMobRank = (int.Parse(words[5]) + 1).ToString();
             }
         }
     }
@@ -266,7 +266,7 @@ public class GuildHistory : MonoBehaviour
                 char[] delimiterChars = { '|', '\n' };
                 string[] words = www7.text.Split(delimiterChars);
 
-                totalKillTopMobRank = (int.Parse(words[5].ToString()) + 1).ToString();
+                totalKillTopMobRank = (int.Parse(words[5]) + 1).ToString();
             }
         }
     }
@@ -282,7 +282,7 @@ public class GuildHistory : MonoBehaviour
                 char[] delimiterChars = { '|', '\n' };
                 string[] words = www8.text.Split(delimiterChars);
 
-                playerTotalLevelRank = (int.Parse(words[5].ToString()) + 1).ToString();
+                playerTotalLevelRank = (int.Parse(words[5]) + 1).ToString();
             }
         }
     }
@@ -298,7 +298,7 @@ public class GuildHistory : MonoBehaviour
                 char[] delimiterChars = { '|', '\n' };
                 string[] words = www9.text.Split(delimiterChars);
 
-                totalUsePortionRank = (int.Parse(words[5].ToString()) + 1).ToString();
+                totalUsePortionRank = (int.Parse(words[5]) + 1).ToString();
             }
         }
     }
@@ -314,7 +314,7 @@ public class GuildHistory : MonoBehaviour
                 char[] delimiterChars = { '|', '\n' };
                 string[] words = www10.text.Split(delimiterChars);
 
-                bestLevelRank = (int.Parse(words[5].ToString()) + 1).ToString();
+                bestLevelRank = (int.Parse(words[5]) + 1).ToString();
             }
         }
     }
@@ -375,7 +375,7 @@ public class GuildHistory : MonoBehaviour
 
                     for (int j = 0; j < words.Length - 5; j = j + 6)
                     {
-                        string[] nickname = System.Text.Encoding.UTF8.GetString(System.Convert.FromBase64String(words[j + 0])).ToString().Split(new char[] { ',' });
+                        string[] nickname = System.Text.Encoding.UTF8.GetString(System.Convert.FromBase64String(words[j + 0])).Split(new char[] { ',' });
                         if (DataManager.Instance.android_ID == nickname[nickname.Length - 1])
                         {
                             blackListName = (nickname[nickname.Length - 1]);

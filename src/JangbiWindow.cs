@@ -69,7 +69,7 @@ public class JangbiWindow : MonoBehaviour {
 			// base shows unchanged. "n0" inserts the culture's group separator, for example 12345
 			// becomes "12,345".
 			Jangbi_Content.text += "\n공격력 : " + (DataManager.Instance.weaponAttackMin+(DataManager.Instance.weaponCurrentLevel * DataManager.Instance.weaponCurrentLevel)).ToString("n0")
-				+ "~"+ (DataManager.Instance.weaponAttackMax + (DataManager.Instance.weaponCurrentLevel * DataManager.Instance.weaponCurrentLevel)).ToString("n0");;
+				+ "~"+ (DataManager.Instance.weaponAttackMax + (DataManager.Instance.weaponCurrentLevel * DataManager.Instance.weaponCurrentLevel)).ToString("n0");
 			// Critical uses the same level-squared bonus. At level 3 with base 5 it shows "+14".
 			Jangbi_Content.text += "\n치명타 : +" + (DataManager.Instance.weaponCritical + (DataManager.Instance.weaponCurrentLevel * DataManager.Instance.weaponCurrentLevel)).ToString("n0");
 			// Attack speed is not scaled by level and is printed with one decimal, so 1.25 shows
@@ -142,7 +142,7 @@ public class JangbiWindow : MonoBehaviour {
 			// Every later inventory line must append after it.
 			Inven_Jangbi_Content.text = "강화레벨 (" +DataManager.Instance.Inven_weaponCurrentLevel.ToString () + "/" + DataManager.Instance.Inven_weaponMaxLevel.ToString ()+ ")";
 			Inven_Jangbi_Content.text += "\n공격력 : " + (DataManager.Instance.Inven_weaponAttackMin+(DataManager.Instance.Inven_weaponCurrentLevel * DataManager.Instance.Inven_weaponCurrentLevel)).ToString("n0")
-				+ "~"+ (DataManager.Instance.Inven_weaponAttackMax + (DataManager.Instance.Inven_weaponCurrentLevel * DataManager.Instance.Inven_weaponCurrentLevel)).ToString("n0");;
+				+ "~"+ (DataManager.Instance.Inven_weaponAttackMax + (DataManager.Instance.Inven_weaponCurrentLevel * DataManager.Instance.Inven_weaponCurrentLevel)).ToString("n0");
 			Inven_Jangbi_Content.text += "\n치명타 : +" + (DataManager.Instance.Inven_weaponCritical + (DataManager.Instance.Inven_weaponCurrentLevel * DataManager.Instance.Inven_weaponCurrentLevel)).ToString("n0");
 			Inven_Jangbi_Content.text += "\n공격속도 : " + DataManager.Instance.Inven_weaponAttackSpeed.ToString ("f1") + "초";
 
