@@ -13,11 +13,11 @@ public class MessageText : MonoBehaviour
         GetComponent<Transform>().SetParent(GameObject.Find("HUD").GetComponent<Transform>());
     }
 
-    public void Text(string damage)
+    public void Text(string message)
     {
 
         gameObject.transform.localScale = new Vector3(1, 1, 1);
-        gameObject.GetComponent<Text>().text = damage;
+        gameObject.GetComponent<Text>().text = message;
 
         // The random upward speed of 100 to 200 keeps texts spawned together from overlapping.
         gameObject.GetComponent<Rigidbody2D>().velocity = new Vector2(0, Random.Range(100, 200));
