@@ -3,9 +3,6 @@ using Xunit;
 
 public class EnhancementTests
 {
-    static object Get(string field) => typeof(DataManager).GetField(field).GetValue(Play.Data);
-    static void Set(string field, object value) => typeof(DataManager).GetField(field).SetValue(Play.Data, value);
-
     // A new game with the equipment screen open on the worn weapon and the enhancement popup over it.
     static GanghwaView Open()
     {
@@ -88,8 +85,8 @@ public class EnhancementTests
         {
             string key = (i < 7 ? "" : "Inven_") + worn[i % 7], slot = i < 7 ? worn[i] : stored[i - 7];
             int level = i + 2;
-            Set(slot + "MaxLevel", 50);
-            Set(slot + "CurrentLevel", level);
+            Play.SetField(slot + "MaxLevel", 50);
+            Play.SetField(slot + "CurrentLevel", level);
             view.GanghwaPopup_Close_Button();
             view.JangbiSebu_Button(key);
             Engine.Frame(1f / 40);
@@ -104,11 +101,11 @@ public class EnhancementTests
             Play.Data.reinforce100 = 1;
             popup.GanghwaPer100Up_Button();
             popup.Ganghwa_Button();
-            Assert.Equal(level + 1, Get(slot + "CurrentLevel"));
+            Assert.Equal(level + 1, Play.Field(slot + "CurrentLevel"));
             Assert.Equal(rune - (level + 1) * 16, Play.Data.rune);
             Assert.Equal(gold - (level + 1) * (level + 1) * 250, Play.Data.gold);
             for (int j = 0; j < i; j++)
-                Assert.Equal(j + 3, Get((j < 7 ? worn[j] : stored[j - 7]) + "CurrentLevel"));
+                Assert.Equal(j + 3, Play.Field((j < 7 ? worn[j] : stored[j - 7]) + "CurrentLevel"));
         }
     }
 

@@ -7,9 +7,6 @@ public class EquipmentTests
     static readonly string[] Keys = { "weapon", "shield", "armor", "shoes", "ring1", "ring2", "amulet" };
     static readonly string[] Stored = { "Inven_weapon", "Inven_shield", "Inven_armor", "Inven_shoes", "Inven_ring", "Inven_ring2", "Inven_amulet" };
 
-    static object Get(string field) => typeof(DataManager).GetField(field).GetValue(Play.Data);
-    static void Set(string field, object value) => typeof(DataManager).GetField(field).SetValue(Play.Data, value);
-
     [Fact]
     public void EquipmentScreenShowsEachSlotAndEquipsOrDiscardsTheStoredItemThroughTheChangePopup()
     {
@@ -37,18 +34,18 @@ public class EquipmentTests
         for (int i = 0; i < Keys.Length; i++)
         {
             // a stored item shows with change and discard; discarding empties the store only
-            Set(Stored[i] + "Name", "버릴것" + i);
-            Set(Stored[i] + "MaxLevel", 20);
+            Play.SetField(Stored[i] + "Name", "버릴것" + i);
+            Play.SetField(Stored[i] + "MaxLevel", 20);
             view.JangbiSebu_Button("Inven_" + Keys[i]);
             Engine.Frame(1f / 40);
             Assert.Contains("버릴것" + i, screen.Jangbi_name.text);
             Assert.True(screen.Change_OB.activeSelf && screen.Delete_OB.activeSelf);
             Play.Data.Inven_Jangbi_Delete();
-            Assert.Equal("", Get(Stored[i] + "Name"));
+            Assert.Equal("", Play.Field(Stored[i] + "Name"));
 
             // another one is compared in the popup and equipped from it
-            Set(Stored[i] + "Name", "보관" + i);
-            Set(Stored[i] + "MaxLevel", 30);
+            Play.SetField(Stored[i] + "Name", "보관" + i);
+            Play.SetField(Stored[i] + "MaxLevel", 30);
             Engine.Frame(1f / 40);
             view.JangbiChangePopup_Button();
             Engine.Frame(1f / 40);
@@ -57,9 +54,9 @@ public class EquipmentTests
             if (Keys[i] == "ring2") Assert.Contains("체력 +59", popup.Jangbi_Content.text); // 50 + 3²
             Play.Data.Jangbi_Change();
             Assert.False(popup.gameObject.activeSelf);
-            Assert.Equal("보관" + i, Get(Keys[i] + "Name"));
-            Assert.Equal(30, Get(Keys[i] + "MaxLevel"));
-            Assert.Equal("", Get(Stored[i] + "Name"));
+            Assert.Equal("보관" + i, Play.Field(Keys[i] + "Name"));
+            Assert.Equal(30, Play.Field(Keys[i] + "MaxLevel"));
+            Assert.Equal("", Play.Field(Stored[i] + "Name"));
 
             // the worn item shows with enhancement only
             view.JangbiSebu_Button(Keys[i]);
@@ -87,23 +84,23 @@ public class EquipmentTests
         Play.NewGame();
         foreach (var slot in Stored)
         {
-            Set(slot + "Name", "명품");
-            Set(slot + "MaxLevel", 100000);
+            Play.SetField(slot + "Name", "명품");
+            Play.SetField(slot + "MaxLevel", 100000);
         }
 
         // a stage boss's drop is sold: nothing in the store changes
         Play.Data.StageBossDie = true;
         Engine.Frame(1f / 40);
         Assert.Equal("장비가 별로라 판매처리되었습니다.", Play.Data.message1.text);
-        Assert.All(Stored, slot => Assert.Equal("명품", Get(slot + "Name")));
+        Assert.All(Stored, slot => Assert.Equal("명품", Play.Field(slot + "Name")));
 
         Play.Get<ViewManager>().InvenJangbiClear_Button();
-        Assert.All(Stored, slot => Assert.Equal("", Get(slot + "Name")));
-        Assert.All(Stored, slot => Assert.Equal(0, Get(slot + "MaxLevel")));
+        Assert.All(Stored, slot => Assert.Equal("", Play.Field(slot + "Name")));
+        Assert.All(Stored, slot => Assert.Equal(0, Play.Field(slot + "MaxLevel")));
 
         // into an empty store the next drop is kept, in one slot
         Play.Data.StageBossDie = true;
         Engine.Frame(1f / 40);
-        Assert.Single(Stored, slot => (string)Get(slot + "Name") != "");
+        Assert.Single(Stored, slot => (string)Play.Field(slot + "Name") != "");
     }
 }

@@ -7,8 +7,6 @@ public class GachaTests
 {
     static readonly string[] Stored = { "Inven_weapon", "Inven_shield", "Inven_armor", "Inven_shoes", "Inven_ring", "Inven_amulet", "Inven_ring2" };
 
-    static object Get(string field) => typeof(DataManager).GetField(field).GetValue(Play.Data);
-
     [Fact]
     public void EquipmentDrawTakesSevenGemsRefusesWhenShortAndRevealsTheItemWhenTheBoxOpens()
     {
@@ -32,9 +30,9 @@ public class GachaTests
         gacha.Gacha_Button();
         Assert.Equal(0, Play.Data.dia);
         Assert.True(gacha.GachaPanel.activeSelf && gacha.Box.activeSelf);
-        string slot = Assert.Single(Stored, s => (string)Get(s + "Name") != "");
+        string slot = Assert.Single(Stored, s => (string)Play.Field(s + "Name") != "");
         Assert.Equal(Stored[gacha.tempList], slot);
-        Assert.Contains((string)Get(slot + "Name"), gacha.GachaName_Text.text);
+        Assert.Contains((string)Play.Field(slot + "Name"), gacha.GachaName_Text.text);
 
         // the box opens, and a second later the result window grows into view
         gacha.Box_Open();
@@ -61,15 +59,15 @@ public class GachaTests
         for (int i = 0; i < 500 && !seen.All(s => s); i++)
         {
             Play.Data.InvenJangbi_Clear();
-            foreach (string s in Stored) Array.Fill((float[])Get(s + "AddEffectCount"), 999f); // items with a bonus in every entry
+            foreach (string s in Stored) Array.Fill((float[])Play.Field(s + "AddEffectCount"), 999f); // items with a bonus in every entry
             gacha.Gacha_random();
             string slot = Stored[gacha.tempList];
-            Assert.DoesNotContain(999f, (float[])Get(slot + "AddEffectCount"));
+            Assert.DoesNotContain(999f, (float[])Play.Field(slot + "AddEffectCount"));
             seen[gacha.tempList] = true;
-            Assert.Single(Stored, s => (string)Get(s + "Name") != "");
-            Assert.Contains((int)Get(slot + "MaxLevel"), new[] { 20, 30, 50 });
-            Assert.Contains((string)Get(slot + "Name"), gacha.GachaName_Text.text);
-            Assert.Equal(0, Get(slot + "CurrentLevel"));
+            Assert.Single(Stored, s => (string)Play.Field(s + "Name") != "");
+            Assert.Contains((int)Play.Field(slot + "MaxLevel"), new[] { 20, 30, 50 });
+            Assert.Contains((string)Play.Field(slot + "Name"), gacha.GachaName_Text.text);
+            Assert.Equal(0, Play.Field(slot + "CurrentLevel"));
         }
         Assert.All(seen, Assert.True);
     }

@@ -51,6 +51,10 @@ static class Play
 
     public static DataManager Data => DataManager.Instance;
 
+    // A DataManager field by its name, for the tests that go through the slots' fields.
+    public static object Field(string name) => typeof(DataManager).GetField(name).GetValue(Data);
+    public static void SetField(string name, object value) => typeof(DataManager).GetField(name).SetValue(Data, value);
+
     // A scene object by its name, active or not.
     public static GameObject Find(string name) => Engine.SceneObjects.First(o => o.name == name);
 
