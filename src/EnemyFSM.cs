@@ -45,7 +45,7 @@ public class EnemyFSM : MonoBehaviour
             data = DataManager.Instance.bossEnemyData;
             row = DataManager.Instance.BossReidStage - 1;
             while (row > 41)
-                row -= 41;
+                row -= 42;
         }
         else if (DataManager.Instance.ModeNumber == 2 || DataManager.Instance.ModeNumber == 3)
         {
